@@ -130,9 +130,9 @@ namespace torvatro
 
 
 		/// <summary>
-		/// Here any value other than 1 stops the sound, unlike action_particle.
+		/// Here any value other than 1 stops the sound, unlike action_particle. With no value it plays.
 		/// </summary>
-		public static void play_sound(string ob ,int i)
+		public static void play_sound(string ob ,int i = 1)
 		{
 			if (i == 1) {
 				GameObject.Find (ob).GetComponent<AudioSource> ().Play ();

@@ -1,0 +1,4 @@
+/// <summary>The drag of one tool or part, under the name the scenes give it.</summary>
+public class shine_machine_drag : Drag
+{
+}

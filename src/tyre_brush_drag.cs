@@ -1,0 +1,4 @@
+/// <summary>The drag of one tool or part, under the name the scenes give it.</summary>
+public class tyre_brush_drag : Drag
+{
+}
