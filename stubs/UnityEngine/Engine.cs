@@ -178,7 +178,12 @@ namespace UnityEngine
 					Component c = go.AddComponent (FindType (script), false);
 					if (c is MonoBehaviour b) made.Add (b);
 				}
-				foreach (string off in so.disabled) ((Behaviour)go.GetComponent (FindType (off))).enabled = false;
+				foreach (string off in so.disabled) {
+					Component c = go.GetComponent (FindType (off));
+					if (c is Behaviour b) b.enabled = false;
+					else if (c is Renderer r) r.enabled = false;
+					else ((Collider)c).enabled = false;
+				}
 			}
 			foreach (SceneObject so in scene.objects) {
 				GameObject go = objects.FirstOrDefault (o => o.name == so.name && !o.kept);
