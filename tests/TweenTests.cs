@@ -55,6 +55,8 @@ public class TweenTests
 	{
 		Play.Open ("car1");
 		Player.Run (0.1f);
+		// shower11 leaves the son button on; the pass itself is what this test is about.
+		Player.Find ("son").GetComponent<tk2dButton> ().enabled = true;
 		Player.Press ("son", "son1");
 		BoxCollider shower = Player.Find ("shower").GetComponent<BoxCollider> ();
 		Player.Run (3.1f);

@@ -218,7 +218,7 @@ namespace UnityEngine
 					Type e = f.FieldType.GetElementType ();
 					Array a = (Array)f.GetValue (b) ?? Array.CreateInstance (e, 64);
 					for (int i = 0; i < a.Length; i++)
-						if (a.GetValue (i) == null) a.SetValue (Blank (e, f.Name + i), i);
+						if (a.GetValue (i) == null) a.SetValue (Blank (e, f.Name + "[" + i + "]"), i);
 					f.SetValue (b, a);
 				} else if (f.GetValue (b) == null) {
 					f.SetValue (b, Blank (f.FieldType, f.Name));
