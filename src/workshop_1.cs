@@ -291,7 +291,7 @@ public class workshop_1 : MonoBehaviour
             Config.scale_obj("spongh", 0.6250686f, 0.6250688f, 0.2f);
             yield return new WaitForSeconds(0.2f);
             Config.btn_bool("sucker_btn", true);
-            Config.sprite_renderer_bool("dim-layer-1 (2))", false);
+            Config.sprite_renderer_bool("dim-layer-1 (2)", false);
             Config.sprite_renderer_bool("dim-layer-1", true);
         }
         // Two stamping passes, one per dent sprite. scale_obj_loop keeps pulsing until

@@ -282,7 +282,7 @@ public class workshop_11 : MonoBehaviour
             yield return new WaitForSeconds(0.2f);
            
             Config.btn_bool("sucker_btn", true);
-            Config.sprite_renderer_bool("dim-layer-1 (2))", false);
+            Config.sprite_renderer_bool("dim-layer-1 (2)", false);
             Config.sprite_renderer_bool("dim-layer-1", true);
         }
         if (btn_counter == 3)

@@ -127,6 +127,8 @@ namespace UnityEngine
 				if (FindComponent (req.type) == null) AddComponent (req.type, awake);
 			Component c = (Component)Activator.CreateInstance (type);
 			c.gameObject = this;
+			// The art is not in this tree: a sprite renderer shows a blank sprite named after its object.
+			if (c is SpriteRenderer r) r.sprite = new Sprite { name = name };
 			components.Add (c);
 			if (c is MonoBehaviour b) {
 				Engine.behaviours.Add (b);
