@@ -3,7 +3,7 @@ using Xunit;
 
 public class BikeFactoryTests
 {
-	static bool ButtonOn (string name)
+	internal static bool ButtonOn (string name)
 	{
 		return Player.Find (name).GetComponent<tk2dButton> ().enabled;
 	}
@@ -18,13 +18,13 @@ public class BikeFactoryTests
 		return Player.Find (name).GetComponent<SpriteRenderer> ().enabled;
 	}
 
-	static void Step (string button, string message, float seconds)
+	internal static void Step (string button, string message, float seconds)
 	{
 		Player.Press (button, message);
 		Player.Run (seconds);
 	}
 
-	static void Drop (string part, string target, float seconds)
+	internal static void Drop (string part, string target, float seconds)
 	{
 		Player.Drag (part, target);
 		Player.Run (seconds);
@@ -139,11 +139,9 @@ public class BikeFactoryTests
 		Assert.True (Play.Printed ("scene 43 workshop_1"));
 	}
 
-	[Fact]
-	public void WorkshopRunsEachToolInTurn ()
+	/// <summary>Plays a workshop scene from its intro through every tool button.</summary>
+	internal static void RunWorkshop ()
 	{
-		Play.Open ("workshop_1", 2);
-		Assert.Equal ("new_sprites[1]", Sprite ("bg"));
 		Step ("robotic-hand", "rebotic_hand", 10.5f);
 		Assert.Equal (0f, Play.At ("robotic-hand").position.x);
 		Step ("shower_btn", "shower_btn", 1.1f);
@@ -157,6 +155,14 @@ public class BikeFactoryTests
 		Step ("welddding_btn", "welddding_btn", 9f);
 		Assert.Equal (3.92f, Play.At ("next").localPosition.x, 3);
 		Step ("next", "next", 2.1f);
+	}
+
+	[Fact]
+	public void WorkshopRunsEachToolInTurn ()
+	{
+		Play.Open ("workshop_1", 2);
+		Assert.Equal ("new_sprites[1]", Sprite ("bg"));
+		RunWorkshop ();
 		Assert.True (Play.Printed ("scene 48 engine_scene"));
 	}
 

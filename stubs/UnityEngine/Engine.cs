@@ -145,6 +145,8 @@ namespace UnityEngine
 				SceneInfo scene = pendingLoad;
 				pendingLoad = null;
 				Load (scene);
+				// What the new scene's Awake destroys is gone before its first frame.
+				EndOfFrame ();
 			}
 		}
 
