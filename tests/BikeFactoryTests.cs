@@ -3,31 +3,9 @@ using Xunit;
 
 public class BikeFactoryTests
 {
-	internal static bool ButtonOn (string name)
-	{
-		return Player.Find (name).GetComponent<tk2dButton> ().enabled;
-	}
-
 	static string Sprite (string name)
 	{
 		return Player.Find (name).GetComponent<SpriteRenderer> ().sprite.name;
-	}
-
-	static bool Shown (string name)
-	{
-		return Player.Find (name).GetComponent<SpriteRenderer> ().enabled;
-	}
-
-	internal static void Step (string button, string message, float seconds)
-	{
-		Player.Press (button, message);
-		Player.Run (seconds);
-	}
-
-	internal static void Drop (string part, string target, float seconds)
-	{
-		Player.Drag (part, target);
-		Player.Run (seconds);
 	}
 
 	[Fact]
@@ -40,13 +18,13 @@ public class BikeFactoryTests
 		Player.Run (1f);
 		Assert.Equal (2, Play.Count ("sound digging 1 (1) play"));
 		Assert.True (Play.Printed ("particles dust_particle (1) play"));
-		Step ("more", "more", 0);
-		Step ("rate_us", "rate_us", 0);
+		Play.Step ("more", "more", 0);
+		Play.Step ("rate_us", "rate_us", 0);
 		Assert.True (Play.Printed ("url https://play.google.com/store/apps/developer?id=ObneDor"));
 		Assert.True (Play.Printed ("url https://play.google.com/store/apps/details?id=com.tortero.sports.bike.factoryrepairing.simulator"));
 		Player.Run (6.2f);
 		tk2dButton play = Player.Find ("mplay_button").GetComponent<tk2dButton> ();
-		Step ("mplay_button", "mplay_button", 0.1f);
+		Play.Step ("mplay_button", "mplay_button", 0.1f);
 		Assert.False (play.enabled);
 		Assert.True (Play.Printed ("scene 51 selection_scene"));
 	}
@@ -56,24 +34,24 @@ public class BikeFactoryTests
 	{
 		Play.Open ("selection_scene");
 		Player.Run (0.1f);
-		Step ("pre_bike", "pre_bike", 0.1f);
-		Assert.True (ButtonOn ("bike (2)") && !ButtonOn ("bike (3)"));
-		Step ("next_bike", "next_bike", 0.6f);
-		Assert.True (ButtonOn ("bike (3)") && ButtonOn ("pre_bike") && !ButtonOn ("bike (2)"));
-		Step ("next_bike", "next_bike", 0.6f);
-		Assert.False (ButtonOn ("bike (1)"));
-		Step ("next_bike", "next_bike", 0.6f);
-		Assert.False (ButtonOn ("bike") || ButtonOn ("next_bike"));
-		Step ("bike", "bike_4", 1);
+		Play.Step ("pre_bike", "pre_bike", 0.1f);
+		Assert.True (Play.ButtonOn ("bike (2)") && !Play.ButtonOn ("bike (3)"));
+		Play.Step ("next_bike", "next_bike", 0.6f);
+		Assert.True (Play.ButtonOn ("bike (3)") && Play.ButtonOn ("pre_bike") && !Play.ButtonOn ("bike (2)"));
+		Play.Step ("next_bike", "next_bike", 0.6f);
+		Assert.False (Play.ButtonOn ("bike (1)"));
+		Play.Step ("next_bike", "next_bike", 0.6f);
+		Assert.False (Play.ButtonOn ("bike") || Play.ButtonOn ("next_bike"));
+		Play.Step ("bike", "bike_4", 1);
 		Assert.Equal (1, GameManager.Instance.bike_no);
 		Assert.Equal (1, Play.Count ("scene 0 LoadingScene"));
-		Step ("pre_bike", "pre_bike", 0.6f);
-		Assert.True (ButtonOn ("next_bike"));
-		Step ("pre_bike", "pre_bike", 0.6f);
-		Step ("pre_bike", "pre_bike", 0.6f);
-		Assert.True (ButtonOn ("bike (2)") && !ButtonOn ("pre_bike"));
-		Step ("bike (2)", "bike_3", 0.1f);
-		Assert.False (ButtonOn ("bike (2)") || ButtonOn ("bike (3)"));
+		Play.Step ("pre_bike", "pre_bike", 0.6f);
+		Assert.True (Play.ButtonOn ("next_bike"));
+		Play.Step ("pre_bike", "pre_bike", 0.6f);
+		Play.Step ("pre_bike", "pre_bike", 0.6f);
+		Assert.True (Play.ButtonOn ("bike (2)") && !Play.ButtonOn ("pre_bike"));
+		Play.Step ("bike (2)", "bike_3", 0.1f);
+		Assert.False (Play.ButtonOn ("bike (2)") || Play.ButtonOn ("bike (3)"));
 		Assert.Equal (3, GameManager.Instance.bike_no);
 		Player.Run (2.5f);
 		Assert.True (Play.Printed ("scene 47 road_scene"));
@@ -86,15 +64,15 @@ public class BikeFactoryTests
 		Player.Run (3.1f);
 		Assert.Equal (-0.69f, Play.At ("bike3").localPosition.x, 3);
 		Player.Run (7.3f);
-		Assert.True (Shown ("puncher-tyre3") && Shown ("rim_red"));
-		Assert.False (Shown ("back-tyre3"));
+		Assert.True (Play.Shown ("puncher-tyre3") && Play.Shown ("rim_red"));
+		Assert.False (Play.Shown ("back-tyre3"));
 		Player.Run (2.4f);
 		Assert.True (Play.Printed ("scene 46 drop_bike_scene"));
 
 		Play.Open ("road_scene", 2);
 		Player.Run (11f);
-		Assert.True (Shown ("puncher-tyre2"));
-		Assert.False (Shown ("rim_red") || Shown ("puncher-tyre3"));
+		Assert.True (Play.Shown ("puncher-tyre2"));
+		Assert.False (Play.Shown ("rim_red") || Play.Shown ("puncher-tyre3"));
 	}
 
 	[Fact]
@@ -102,20 +80,20 @@ public class BikeFactoryTests
 	{
 		Play.Open ("drop_bike_scene", 2);
 		Player.Run (1f);
-		Drop ("Layer-0-2", "cart", 0.1f);
+		Play.Drop ("Layer-0-2", "cart", 0.1f);
 		Assert.True (Player.Find ("Layer-0-2").GetComponent<Drag_Game3> ());
 		Player.Run (6f);
-		Drop ("Layer-0-2", "cart", 4f);
+		Play.Drop ("Layer-0-2", "cart", 4f);
 		Assert.False (Player.Find ("Layer-0-2").GetComponent<Drag_Game3> ());
 		Assert.Equal (10.02f, Play.At ("cart").position.x, 3);
 		Assert.Equal (10.02f + 3.32f - 3.09f, Play.At ("Layer-0-2").position.x, 2);
-		Assert.True (Shown ("next") && ButtonOn ("next"));
-		Step ("next", "next", 2.1f);
+		Assert.True (Play.Shown ("next") && Play.ButtonOn ("next"));
+		Play.Step ("next", "next", 2.1f);
 		Assert.True (Play.Printed ("scene 43 workshop_1"));
 
 		Play.Open ("drop_bike_scene", 3);
 		Player.Run (13f);
-		Assert.True (Shown ("next") && ButtonOn ("next"));
+		Assert.True (Play.Shown ("next") && Play.ButtonOn ("next"));
 		Assert.Equal (10.16f, Play.At ("heli").localPosition.x, 3);
 
 		Play.Open ("drop_bike_scene", 4);
@@ -128,33 +106,33 @@ public class BikeFactoryTests
 	{
 		Play.Open ("ship_scene", 4);
 		Player.Run (7.1f);
-		Assert.True (Shown ("hand"));
-		Drop ("bike4", "ship", 5f);
-		Assert.False (Shown ("hand"));
+		Assert.True (Play.Shown ("hand"));
+		Play.Drop ("bike4", "ship", 5f);
+		Assert.False (Play.Shown ("hand"));
 		Assert.Equal (8.72f, Play.At ("ship").localPosition.x, 3);
 		Assert.Equal (8.72f + 2.80174f, Play.At ("bike4").position.x, 2);
 		Player.Run (1f);
 		Assert.Equal (6.89f, Play.At ("next").localPosition.x, 3);
-		Step ("next", "next", 2.1f);
+		Play.Step ("next", "next", 2.1f);
 		Assert.True (Play.Printed ("scene 43 workshop_1"));
 	}
 
 	/// <summary>Plays a workshop scene from its intro through every tool button.</summary>
 	internal static void RunWorkshop ()
 	{
-		Step ("robotic-hand", "rebotic_hand", 10.5f);
+		Play.Step ("robotic-hand", "rebotic_hand", 10.5f);
 		Assert.Equal (0f, Play.At ("robotic-hand").position.x);
-		Step ("shower_btn", "shower_btn", 1.1f);
-		Step ("handle", "vector_", 14f);
-		Step ("robotic-hand", "rebotic_hand", 12f);
+		Play.Step ("shower_btn", "shower_btn", 1.1f);
+		Play.Step ("handle", "vector_", 14f);
+		Play.Step ("robotic-hand", "rebotic_hand", 12f);
 		foreach (string tool in new[] { "iron_btn", "sucker_btn", "dent_filler_btn", "asstar_btn", "poloshing_btn", "dryer_btn" }) {
-			Assert.True (ButtonOn (tool));
-			Step (tool, tool, 3f);
-			Step ("robotic-hand", "rebotic_hand", 25f);
+			Assert.True (Play.ButtonOn (tool));
+			Play.Step (tool, tool, 3f);
+			Play.Step ("robotic-hand", "rebotic_hand", 25f);
 		}
-		Step ("welddding_btn", "welddding_btn", 9f);
+		Play.Step ("welddding_btn", "welddding_btn", 9f);
 		Assert.Equal (3.92f, Play.At ("next").localPosition.x, 3);
-		Step ("next", "next", 2.1f);
+		Play.Step ("next", "next", 2.1f);
 	}
 
 	[Fact]
@@ -171,26 +149,26 @@ public class BikeFactoryTests
 	{
 		Play.Open ("engine_scene", 2);
 		Assert.Equal ("new_sprites[2]", Sprite ("eleft"));
-		Drop ("down", "engine_collider", 7.5f);
+		Play.Drop ("down", "engine_collider", 7.5f);
 		Assert.False (Play.Printed ("colliding..."));
-		Drop ("ecenter-part", "engine_collider", 0.1f);
-		Drop ("down", "engine_collider", 8f);
+		Play.Drop ("ecenter-part", "engine_collider", 0.1f);
+		Play.Drop ("down", "engine_collider", 8f);
 		Assert.Equal (1, Play.Count ("colliding..."));
 		Assert.False (Player.Find ("down").GetComponent<Drag_Game3> ());
 		foreach (string part in new[] { "ecenter-part", "leftside-lines", "rightside-lines", "eleft", "eright", "ecenter", "elowerPart", "esalancer" })
-			Drop (part, "engine_collider", 8f);
+			Play.Drop (part, "engine_collider", 8f);
 		Assert.Equal (9, Play.Count ("colliding..."));
-		Step ("hammer", "hammer", 1.1f);
-		Drop ("hammer_tool", "engine_collider", 12f);
-		Step ("ranch_left", "ranch_left", 1.1f);
-		Drop ("rench_tool", "engine_collider", 8f);
-		Step ("ranch", "ranch", 1.1f);
-		Drop ("ranch_tool_right", "engine_collider", 8f);
-		Step ("screw", "screw", 1.1f);
-		Drop ("nuts", "engine_collider", 2.5f);
-		Drop ("screw_tool", "engine_collider", 20f);
+		Play.Step ("hammer", "hammer", 1.1f);
+		Play.Drop ("hammer_tool", "engine_collider", 12f);
+		Play.Step ("ranch_left", "ranch_left", 1.1f);
+		Play.Drop ("rench_tool", "engine_collider", 8f);
+		Play.Step ("ranch", "ranch", 1.1f);
+		Play.Drop ("ranch_tool_right", "engine_collider", 8f);
+		Play.Step ("screw", "screw", 1.1f);
+		Play.Drop ("nuts", "engine_collider", 2.5f);
+		Play.Drop ("screw_tool", "engine_collider", 20f);
 		Assert.Equal (3.96f, Play.At ("next").localPosition.x, 3);
-		Step ("next", "next", 2.1f);
+		Play.Step ("next", "next", 2.1f);
 		Assert.True (Play.Printed ("scene 44 puchure_set"));
 	}
 
@@ -199,13 +177,13 @@ public class BikeFactoryTests
 	{
 		Play.Open ("puchure_set", 2);
 		Assert.Equal (-0.07f, Play.At ("on butn (2)").localPosition.x, 3);
-		Step ("on butn (2)", "on_machine", 0.1f);
+		Play.Step ("on butn (2)", "on_machine", 0.1f);
 		Assert.False (Play.Printed ("sound machinery running (1) play"));
 		Player.Run (2f);
-		Step ("on butn (2)", "on_machine", 4f);
+		Play.Step ("on butn (2)", "on_machine", 4f);
 		Assert.True (Player.Find ("layer-22").GetComponent<SpriteRenderer> ().color.a > 0.85f);
 		Assert.True (Player.Find ("Layer-0-1").GetComponent<SpriteRenderer> ().color.a < 0.05f);
-		Step ("next", "next", 2.1f);
+		Play.Step ("next", "next", 2.1f);
 		Assert.True (Play.Printed ("scene 45 decoration"));
 	}
 
@@ -214,19 +192,19 @@ public class BikeFactoryTests
 	{
 		Play.Open ("decoration");
 		Player.Run (3.1f);
-		Drop ("rim1", "rim", 0.1f);
-		Step ("rim_btn", "rim_btn", 1.1f);
-		Drop ("seat_1", "rim", 0.5f);
+		Play.Drop ("rim1", "rim", 0.1f);
+		Play.Step ("rim_btn", "rim_btn", 1.1f);
+		Play.Drop ("seat_1", "rim", 0.5f);
 		Assert.Equal ("rim", Sprite ("rim"));
-		Drop ("rim2", "rim", 0.5f);
+		Play.Drop ("rim2", "rim", 0.5f);
 		Assert.Equal ("rim2", Sprite ("rim"));
 		string[,] steps = {
 			{ "indecator_btn", "back_ind_3", "back_ind" }, { "seat_btn", "seat_1", "seat" }, { "tank_btn", "tank_4", "tank" },
 			{ "handle_btn", "handle_2", "handle_front" }, { "sticker_btn", "sticker_5", "sticker" }, { "head_btn", "head_1", "head_light" }
 		};
 		for (int i = 0; i < steps.GetLength (0); i++) {
-			Step (steps [i, 0], steps [i, 0], 1.1f);
-			Drop (steps [i, 1], steps [i, 2], 0.2f);
+			Play.Step (steps [i, 0], steps [i, 0], 1.1f);
+			Play.Drop (steps [i, 1], steps [i, 2], 0.2f);
 			Assert.Equal (steps [i, 1], Sprite (steps [i, 2]));
 		}
 		Player.Run (1f);
@@ -240,7 +218,7 @@ public class BikeFactoryTests
 		Color32 paint = Player.Find ("GameObject").GetComponent<decoration_script> ().colors [2];
 		foreach (string part in new[] { "tank", "head_yellow", "seat_back", "margad" })
 			Assert.Equal ((Color)paint, Player.Find (part).GetComponent<SpriteRenderer> ().color);
-		Step ("next", "next", 2.1f);
+		Play.Step ("next", "next", 2.1f);
 		Assert.True (Play.Printed ("scene 42 last_scene"));
 	}
 
@@ -268,12 +246,12 @@ public class BikeFactoryTests
 		Player.Run (1f);
 		Assert.Equal (12.99f, Play.At ("bike4").localPosition.x, 3);
 		Assert.Equal (-2.5f, Play.At ("home").localPosition.y, 3);
-		Step ("next", "next", 2.1f);
+		Play.Step ("next", "next", 2.1f);
 		Assert.Equal (2, GameManager.Instance.bike_no);
 		Assert.True (Play.Printed ("scene 43 workshop_1"));
 
 		Play.Open ("last_scene", 4);
-		Step ("home", "home", 2.1f);
+		Play.Step ("home", "home", 2.1f);
 		Assert.Equal (1, GameManager.Instance.bike_no);
 		Assert.True (Play.Printed ("scene 100 selection"));
 	}

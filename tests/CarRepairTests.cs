@@ -4,20 +4,9 @@ using Xunit;
 
 public class CarRepairTests
 {
-	static bool ButtonOn (string name)
-	{
-		return Player.Find (name).GetComponent<tk2dButton> ().enabled;
-	}
-
 	static string Bubble (int i)
 	{
 		return i == 0 ? "soap-buble" : "soap-buble (" + i + ")";
-	}
-
-	static void Step (string button, string message, float seconds)
-	{
-		Player.Press (button, message);
-		Player.Run (seconds);
 	}
 
 	/// <summary>Plays car1's workshop from the air pump up to the sponge on the car.</summary>
@@ -25,17 +14,17 @@ public class CarRepairTests
 	{
 		Play.Open ("car1");
 		Player.Run (0.5f);
-		Step ("air-btn", "air_btn_fun", 4);
-		Step ("btn-off", "bb112", 8);
-		Step ("btn-on", "oo11", 8);
-		Step ("btn-off", "bb112", 10);
-		Step ("btn-on", "oo11", 8);
-		Step ("dent-btn", "dent11", 3);
-		Step ("don", "don1", 27);
-		Step ("welding-btn", "wellding11", 3);
-		Step ("won", "won1", 25);
-		Step ("next-btn", "next1", 8);
-		Step ("sponge-btn", "sponge11", 2);
+		Play.Step ("air-btn", "air_btn_fun", 4);
+		Play.Step ("btn-off", "bb112", 8);
+		Play.Step ("btn-on", "oo11", 8);
+		Play.Step ("btn-off", "bb112", 10);
+		Play.Step ("btn-on", "oo11", 8);
+		Play.Step ("dent-btn", "dent11", 3);
+		Play.Step ("don", "don1", 27);
+		Play.Step ("welding-btn", "wellding11", 3);
+		Play.Step ("won", "won1", 25);
+		Play.Step ("next-btn", "next1", 8);
+		Play.Step ("sponge-btn", "sponge11", 2);
 	}
 
 	static void Sponge (int bubble)
@@ -60,13 +49,13 @@ public class CarRepairTests
 		Assert.True (eyes.enabled);
 		Player.Run (0.5f);
 		Assert.False (eyes.enabled);
-		Step ("rateus", "rateus1", 0);
-		Step ("moregames", "moregames1", 0);
-		Step ("policy", "Policy", 0);
+		Play.Step ("rateus", "rateus1", 0);
+		Play.Step ("moregames", "moregames1", 0);
+		Play.Step ("policy", "Policy", 0);
 		Assert.True (Play.Printed ("url https://sites.google.com/view/examplestudio/privacy_policy"));
 		Assert.Equal (3, Player.Output.Count (l => l.StartsWith ("url ")));
 		GameObject bgs = Player.Find ("bgs");
-		Step ("play", "play1", 2.1f);
+		Play.Step ("play", "play1", 2.1f);
 		Assert.True (Play.Printed ("sound click play"));
 		Assert.True (Play.Printed ("scene 88 scene1"));
 		Assert.Same (bgs, Player.Find ("bgs"));
@@ -77,22 +66,22 @@ public class CarRepairTests
 	{
 		Play.Open ("scene1");
 		Player.Run (0.1f);
-		Step ("left", "Left_but_fun", 1.1f);
-		Assert.False (ButtonOn ("left"));
+		Play.Step ("left", "Left_but_fun", 1.1f);
+		Assert.False (Play.ButtonOn ("left"));
 		Assert.Equal (0f, Play.At ("main_car_obj").position.x);
-		Step ("righta", "Right_but_fun", 0.5f);
-		Assert.False (ButtonOn ("left") || ButtonOn ("righta"));
+		Play.Step ("righta", "Right_but_fun", 0.5f);
+		Assert.False (Play.ButtonOn ("left") || Play.ButtonOn ("righta"));
 		Assert.Equal (5f, Play.At ("main_car_obj").position.x, 3);
 		Player.Run (0.6f);
-		Assert.True (ButtonOn ("left") && ButtonOn ("righta"));
-		for (int i = 1; i < 9; i++) Step ("righta", "Right_but_fun", 1.1f);
+		Assert.True (Play.ButtonOn ("left") && Play.ButtonOn ("righta"));
+		for (int i = 1; i < 9; i++) Play.Step ("righta", "Right_but_fun", 1.1f);
 		Assert.Equal (90f, Play.At ("main_car_obj").position.x, 2);
-		Step ("righta", "Right_but_fun", 1.1f);
-		Assert.False (ButtonOn ("righta"));
-		Assert.True (ButtonOn ("left"));
+		Play.Step ("righta", "Right_but_fun", 1.1f);
+		Assert.False (Play.ButtonOn ("righta"));
+		Assert.True (Play.ButtonOn ("left"));
 		Assert.Equal (9, GameManager.Instance.count);
 		Assert.Equal (90f, Play.At ("main_car_obj").position.x, 2);
-		Step ("car10", "carj", 2.1f);
+		Play.Step ("car10", "carj", 2.1f);
 		Assert.Equal (10, GameManager.Instance.carCount);
 		Assert.True (Play.Printed ("scene 11 car10"));
 	}
@@ -102,7 +91,7 @@ public class CarRepairTests
 	{
 		Play.Open ("car1");
 		Player.Run (0.5f);
-		Step ("dent-btn", "dent11", 3);
+		Play.Step ("dent-btn", "dent11", 3);
 		Assert.Equal (0f, Play.At ("dent-machine").localPosition.x);
 		RepairUpToSponge ();
 		Assert.Equal (-7f, Play.At ("dent-machine").localPosition.x, 3);
@@ -110,26 +99,26 @@ public class CarRepairTests
 		for (int i = 0; i < 52; i++) Sponge (i);
 		Player.Run (3f);
 		Assert.False (Player.Find ("sponge").GetComponent<Drag_Game1> ());
-		Step ("shower-btn", "shower11", 4);
-		Step ("son", "son1", 30);
-		Step ("viper-btn", "wiperFunc", 9);
-		Step ("cleaner-btn", "cleaner11", 15);
+		Play.Step ("shower-btn", "shower11", 4);
+		Play.Step ("son", "son1", 30);
+		Play.Step ("viper-btn", "wiperFunc", 9);
+		Play.Step ("cleaner-btn", "cleaner11", 15);
 		Assert.Equal (4.3f, Play.At ("next-btn2").localPosition.x, 3);
-		Step ("next-btn2", "next2", 3);
-		Step ("hooter-btn", "hooter1", 3);
-		Step ("orange", "orange11", 2);
+		Play.Step ("next-btn2", "next2", 3);
+		Play.Step ("hooter-btn", "hooter1", 3);
+		Play.Step ("orange", "orange11", 2);
 		Assert.Equal (1, GameManager.Instance.hooterCount);
-		Step ("tyre-btn", "tyre11", 3);
+		Play.Step ("tyre-btn", "tyre11", 3);
 		Player.Press ("tyre6", "one_fun", 6);
 		Player.Run (2);
 		Assert.Equal (5, GameManager.Instance.tyreCount);
-		Step ("sticker-btn", "sticker11", 3);
+		Play.Step ("sticker-btn", "sticker11", 3);
 		Player.Press ("sticker5", "two_fun", 5);
 		Player.Run (4);
 		Assert.Equal (4, GameManager.Instance.stickerCount);
 		Assert.Equal (-2.58f, Play.At ("next-btn3").localPosition.y, 3);
 		tk2dButton next3 = Player.Find ("next-btn3").GetComponent<tk2dButton> ();
-		Step ("next-btn3", "next3", 2.1f);
+		Play.Step ("next-btn3", "next3", 2.1f);
 		Assert.False (next3.enabled);
 		Assert.True (Play.Printed ("scene 12 last_main1"));
 	}
@@ -145,14 +134,14 @@ public class CarRepairTests
 		Assert.Equal (1, GameManager.Instance.showerCount);
 		for (int i = 1; i < 51; i++) Sponge (i);
 		Player.Run (2f);
-		Assert.False (ButtonOn ("shower-btn"));
+		Assert.False (Play.ButtonOn ("shower-btn"));
 		Assert.True (Player.Find ("sponge").GetComponent<Drag_Game1> ());
 		Sponge (51);
 		Player.Run (0.5f);
 		Assert.False (Player.Find ("sponge").GetComponent<Drag_Game1> ());
-		Assert.False (ButtonOn ("shower-btn"));
+		Assert.False (Play.ButtonOn ("shower-btn"));
 		Player.Run (2.5f);
-		Assert.True (ButtonOn ("shower-btn"));
+		Assert.True (Play.ButtonOn ("shower-btn"));
 		Assert.Equal (1, Play.Count ("in11"));
 	}
 
@@ -160,14 +149,14 @@ public class CarRepairTests
 	public void HornPagesStopAtTheLastPage ()
 	{
 		RepairUpToSponge ();
-		for (int i = 0; i < 4; i++) Step ("nxt", "nxt_but_fun", 1.1f);
+		for (int i = 0; i < 4; i++) Play.Step ("nxt", "nxt_but_fun", 1.1f);
 		Assert.Equal (40f, Play.At ("main_c_obj").position.x, 2);
-		Step ("nxt", "nxt_but_fun", 1.1f);
-		Assert.False (ButtonOn ("nxt"));
+		Play.Step ("nxt", "nxt_but_fun", 1.1f);
+		Assert.False (Play.ButtonOn ("nxt"));
 		Assert.Equal (40f, Play.At ("main_c_obj").position.x, 2);
-		Step ("bck", "bck_but_fun", 1.1f);
+		Play.Step ("bck", "bck_but_fun", 1.1f);
 		Assert.Equal (30f, Play.At ("main_c_obj").position.x, 2);
-		Assert.True (ButtonOn ("nxt"));
+		Assert.True (Play.ButtonOn ("nxt"));
 	}
 
 	[Fact]
@@ -175,7 +164,7 @@ public class CarRepairTests
 	{
 		Play.Open ("car10");
 		Player.Run (0.1f);
-		Step ("next-btn3", "next3", 2.1f);
+		Play.Step ("next-btn3", "next3", 2.1f);
 		Assert.True (Play.Printed ("scene 21 last_main10"));
 	}
 
@@ -195,7 +184,7 @@ public class CarRepairTests
 		Player.Run (5.5f);
 		Assert.Equal (8f, Play.At ("car1").localPosition.x, 3);
 		Assert.Equal (-2.2f, Play.At ("home").localPosition.y, 3);
-		Step ("home", "home1", 2.1f);
+		Play.Step ("home", "home1", 2.1f);
 		Assert.True (Play.Printed ("scene 100 selection"));
 	}
 }

@@ -3,17 +3,6 @@ using Xunit;
 
 public class CarWashTests
 {
-	static bool ButtonOn (string name)
-	{
-		return Player.Find (name).GetComponent<tk2dButton> ().enabled;
-	}
-
-	static void Step (string button, string message, float seconds)
-	{
-		Player.Press (button, message);
-		Player.Run (seconds);
-	}
-
 	/// <summary>Drags a tool onto a spot, tagged as the scene would tag it, a number of times.</summary>
 	static void Rub (string tool, string spot, string tag, int times)
 	{
@@ -24,7 +13,7 @@ public class CarWashTests
 		}
 	}
 
-	static string Drop (int i)
+	static string Bubble (int i)
 	{
 		return "bubbles (" + i + ")";
 	}
@@ -35,9 +24,9 @@ public class CarWashTests
 		Play.Open ("wash3");
 		GameManager.Instance.carCount = 3;
 		Player.Run (0.2f);
-		Step ("scene_off", "scene_fun", 1.1f);
-		Step ("air_button", "air_button_fun", 11);
-		Step ("dry_button", "dry_button_fun", 2);
+		Play.Step ("scene_off", "scene_fun", 1.1f);
+		Play.Step ("air_button", "air_button_fun", 11);
+		Play.Step ("dry_button", "dry_button_fun", 2);
 		Rub ("dry_machine", "stains_car", null, 9);
 		Player.Run (1.5f);
 	}
@@ -49,11 +38,11 @@ public class CarWashTests
 		Player.Run (0.1f);
 		Assert.True (Play.Printed ("sound welcome play") && Play.Printed ("sound police-horn play"));
 		GameObject bgs = Player.Find ("bgs");
-		Step ("rateus", "rateus1", 0.6f);
-		Step ("moregames", "moregames1", 0.6f);
+		Play.Step ("rateus", "rateus1", 0.6f);
+		Play.Step ("moregames", "moregames1", 0.6f);
 		Assert.True (Play.Printed ("url https://play.google.com/store/apps/details?id=com.example.policecarwash"));
 		Assert.True (Play.Printed ("url https://play.google.com/store/apps/developer?id=ExampleStudio"));
-		Step ("play", "play1", 0.4f);
+		Play.Step ("play", "play1", 0.4f);
 		Assert.False (Play.Printed ("scene 22 scene1_Game2"));
 		Player.Run (0.2f);
 		Assert.True (Play.Printed ("scene 22 scene1_Game2"));
@@ -65,16 +54,16 @@ public class CarWashTests
 	{
 		Play.Open ("scene1_Game2");
 		Player.Run (0.1f);
-		Step ("left", "Left_but_fun", 0.1f);
+		Play.Step ("left", "Left_but_fun", 0.1f);
 		Assert.False (Play.Printed ("sound clickb play"));
-		for (int i = 0; i < 7; i++) Step ("righta", "Right_but_fun", 2.1f);
+		for (int i = 0; i < 7; i++) Play.Step ("righta", "Right_but_fun", 2.1f);
 		Assert.Equal (70f, Play.At ("main_car_obj").position.x, 2);
-		Step ("righta", "Right_but_fun", 0.1f);
-		Assert.False (ButtonOn ("righta"));
-		Step ("left", "Left_but_fun", 2.1f);
+		Play.Step ("righta", "Right_but_fun", 0.1f);
+		Assert.False (Play.ButtonOn ("righta"));
+		Play.Step ("left", "Left_but_fun", 2.1f);
 		Assert.Equal (60f, Play.At ("main_car_obj").position.x, 2);
-		Assert.True (ButtonOn ("righta"));
-		Step ("car8", "carh", 2.1f);
+		Assert.True (Play.ButtonOn ("righta"));
+		Play.Step ("car8", "carh", 2.1f);
 		Assert.Equal (8, GameManager.Instance.carCount);
 		Assert.True (Play.Printed ("scene 32 wash8"));
 	}
@@ -83,37 +72,37 @@ public class CarWashTests
 	public void WashRunsEveryToolInOrderThenOpensThePaintScene ()
 	{
 		WashUpToDust ();
-		Assert.True (ButtonOn ("dust_button"));
-		Step ("dust_button", "dust_button_fun", 2);
+		Assert.True (Play.ButtonOn ("dust_button"));
+		Play.Step ("dust_button", "dust_button_fun", 2);
 		Rub ("tyre_brush", "dust1", "dusts", 9);
 		Rub ("tyre_brush", "dust2", "dusts", 9);
 		Player.Run (1.5f);
-		Step ("sponge_button", "sponge_button_fun", 2);
-		for (int i = 1; i <= 78; i++) Rub ("wash_sponge", Drop (i), "dropss", 1);
+		Play.Step ("sponge_button", "sponge_button_fun", 2);
+		for (int i = 1; i <= 78; i++) Rub ("wash_sponge", Bubble (i), "dropss", 1);
 		Player.Run (3.5f);
 		Assert.Equal (-4.02f, Play.At ("next_button").position.x, 2);
-		Step ("next_button", "next_button_fun", 1.1f);
-		Step ("shower_button", "shower_button_fun", 2);
-		for (int i = 1; i <= 78; i++) Rub ("water_shower", Drop (i), null, 6);
+		Play.Step ("next_button", "next_button_fun", 1.1f);
+		Play.Step ("shower_button", "shower_button_fun", 2);
+		for (int i = 1; i <= 78; i++) Rub ("water_shower", Bubble (i), null, 6);
 		Player.Run (1.5f);
-		Step ("viper_button", "viper_button_fun", 2);
+		Play.Step ("viper_button", "viper_button_fun", 2);
 		for (int i = 1; i <= 7; i++) Rub ("viper", "small" + i, "smalls", 1);
 		Player.Run (1.5f);
-		Step ("cloth_button", "cloth_button_fun", 2);
+		Play.Step ("cloth_button", "cloth_button_fun", 2);
 		for (int i = 1; i <= 9; i++) Rub ("cloth", "big" + i, "bigs", 1);
 		Player.Run (3.5f);
-		Step ("next_button1", "next_button_fun1", 1.1f);
-		Step ("paint_button", "paint_button_fun", 2);
+		Play.Step ("next_button1", "next_button_fun1", 1.1f);
+		Play.Step ("paint_button", "paint_button_fun", 2);
 		foreach (string drop in new[] { "paint_drop", "paint_drop1", "paint_drop2" }) Rub ("shiner_shower", drop, "paintsss", 1);
 		Player.Run (1.5f);
-		Step ("paint_sponge_button", "paint_sponge_button_fun", 2);
+		Play.Step ("paint_sponge_button", "paint_sponge_button_fun", 2);
 		Rub ("shiner_sponge", "shining_layer", "shines", 1);
 		foreach (string drop in new[] { "paint_drop", "paint_drop1", "paint_drop2" }) Rub ("shiner_sponge", drop, null, 3);
 		Player.Run (1.5f);
-		Step ("paint_machine_button", "paint_machine_button_fun", 2);
+		Play.Step ("paint_machine_button", "paint_machine_button_fun", 2);
 		Rub ("shiner_machine", "shining_layer", null, 12);
 		Player.Run (3.5f);
-		Step ("next_button2", "next_button_fun2", 2.1f);
+		Play.Step ("next_button2", "next_button_fun2", 2.1f);
 		Assert.True (Play.Printed ("scene 35 paint3"));
 	}
 
@@ -122,23 +111,23 @@ public class CarWashTests
 	{
 		Play.Open ("wash1");
 		Player.Run (0.2f);
-		Step ("scene_off", "scene_fun", 1.1f);
-		Step ("air_button", "air_button_fun", 11);
-		Step ("dry_button", "dry_button_fun", 2);
+		Play.Step ("scene_off", "scene_fun", 1.1f);
+		Play.Step ("air_button", "air_button_fun", 11);
+		Play.Step ("dry_button", "dry_button_fun", 2);
 		Rub ("dry_machine", "stains_car", null, 8);
 		Assert.True (Player.Find ("dry_machine").GetComponent<dry_drag> ());
-		Assert.False (ButtonOn ("dust_button"));
+		Assert.False (Play.ButtonOn ("dust_button"));
 		Rub ("dry_machine", "stains_car", null, 1);
 		Player.Run (1.5f);
 		Assert.False (Player.Find ("dry_machine").GetComponent<dry_drag> ());
-		Assert.True (ButtonOn ("dust_button"));
+		Assert.True (Play.ButtonOn ("dust_button"));
 	}
 
 	[Fact]
 	public void BrushIgnoresSpotsThatAreNotDust ()
 	{
 		WashUpToDust ();
-		Step ("dust_button", "dust_button_fun", 2);
+		Play.Step ("dust_button", "dust_button_fun", 2);
 		Rub ("tyre_brush", "dust1", "bigs", 9);
 		Assert.Equal (1f, Player.Find ("dust1").GetComponent<SpriteRenderer> ().color.a, 3);
 		Assert.Equal (0, GameManager.Instance.staincount);
@@ -150,9 +139,9 @@ public class CarWashTests
 		Play.Open ("wash2");
 		GameManager.Instance.carCount = 9;
 		Player.Run (0.1f);
-		Step ("next_button2", "next_button_fun2", 2.1f);
+		Play.Step ("next_button2", "next_button_fun2", 2.1f);
 		Assert.Single (Player.Output, l => l.StartsWith ("scene 0 "));
-		Step ("back", "back_button_fun", 2.1f);
+		Play.Step ("back", "back_button_fun", 2.1f);
 		Assert.True (Play.Printed ("scene 22 scene1_Game2"));
 	}
 
@@ -161,14 +150,14 @@ public class CarWashTests
 	{
 		Play.Open ("paint3");
 		Player.Run (0.2f);
-		Step ("scene_off", "scene_fun", 0.1f);
+		Play.Step ("scene_off", "scene_fun", 0.1f);
 		Assert.False (Play.Printed ("sound darkness_on play"));
-		Step ("shutter_open", "open_fun", 3.1f);
+		Play.Step ("shutter_open", "open_fun", 3.1f);
 		Assert.Equal (8f, Play.At ("shutter").localPosition.y, 3);
-		Step ("scene_off", "scene_fun", 1.1f);
+		Play.Step ("scene_off", "scene_fun", 1.1f);
 		Rub ("collider_one", "red_f", null, 1);
 		Assert.False (Play.Printed ("ho rha hai..."));
-		Step ("color_button", "color_button_fun", 0.6f);
+		Play.Step ("color_button", "color_button_fun", 0.6f);
 		Player.Press ("red", "color_fun", 2);
 		Player.Run (1.1f);
 		Assert.Equal (2, GameManager.Instance.panelcolorcount);
@@ -176,21 +165,21 @@ public class CarWashTests
 		Assert.True (Play.Printed ("ho rha hai..."));
 		Player.Run (3f);
 		Assert.False (Player.Find ("gun").GetComponent<gun_drag> ());
-		Step ("tyre_button", "tyre_button_fun", 0.6f);
+		Play.Step ("tyre_button", "tyre_button_fun", 0.6f);
 		Player.Press ("t", "tyre_fun", 4);
 		Player.Run (1.1f);
 		Assert.Equal (4, GameManager.Instance.paneltyrecount);
 		Assert.False (Player.Find ("t11").activeSelf);
-		Step ("sticker_button", "sticker_button_fun", 0.6f);
+		Play.Step ("sticker_button", "sticker_button_fun", 0.6f);
 		Player.Press ("s", "sticker_fun", 3);
 		Player.Run (1.1f);
 		Assert.Equal (3, GameManager.Instance.panelstickercount);
-		Step ("hooter_button", "hooter_button_fun", 0.6f);
+		Play.Step ("hooter_button", "hooter_button_fun", 0.6f);
 		Player.Press ("h", "hooter_fun", 12);
 		Player.Run (3f);
 		Assert.Equal (12, GameManager.Instance.panelhootercount);
 		Assert.True (Player.Find ("hooter1212").GetComponent<SpriteRenderer> ().enabled);
-		Step ("next_button2", "next_button_fun2", 2.1f);
+		Play.Step ("next_button2", "next_button_fun2", 2.1f);
 		Assert.True (Play.Printed ("scene 41 last_scene_Game2"));
 	}
 
@@ -205,12 +194,12 @@ public class CarWashTests
 		Assert.False (Player.Find ("tyre11s").GetComponent<Animator> ().enabled);
 		Assert.True (Player.Find ("light").GetComponent<Animator> ().enabled);
 		Assert.Equal (-2f, Play.At ("main").position.x, 1);
-		Step ("home_button", "home_button_fun", 0.1f);
+		Play.Step ("home_button", "home_button_fun", 0.1f);
 		Assert.Equal (1, Play.Count ("scene 0 LoadingScene"));
-		Step ("menu_button", "menu_button_fun", 1.1f);
-		Assert.False (ButtonOn ("menu_button"));
+		Play.Step ("menu_button", "menu_button_fun", 1.1f);
+		Assert.False (Play.ButtonOn ("menu_button"));
 		Assert.Equal (-1.44f, Play.At ("reverse_button").localPosition.y, 2);
-		Step ("reverse_button", "reverse_button_fun", 2.1f);
+		Play.Step ("reverse_button", "reverse_button_fun", 2.1f);
 		Assert.True (Play.Printed ("scene 22 scene1_Game2"));
 	}
 }

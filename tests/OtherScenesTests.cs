@@ -8,16 +8,16 @@ public class OtherScenesTests
 	{
 		for (int exam = 1; exam <= 5; exam++) {
 			Play.Open ("exam" + exam);
-			BikeFactoryTests.Drop ("thermo", "collider1", 7.5f);
+			Play.Drop ("thermo", "collider1", 7.5f);
 			Assert.False (Player.Find ("thermo").GetComponent<Drag> ());
 			Assert.Equal (-2.5f, Play.At ("bp_machine").localPosition.x, 2);
-			BikeFactoryTests.Drop ("thermo", "collider1", 0.1f);
+			Play.Drop ("thermo", "collider1", 0.1f);
 			Assert.Equal (1, Play.Count ("sound thermosound play"));
-			BikeFactoryTests.Drop ("bp_machine", "collider1", 9f);
+			Play.Drop ("bp_machine", "collider1", 9f);
 			Assert.Equal (-2.58f, Play.At ("check").localPosition.x, 2);
-			Assert.False (BikeFactoryTests.ButtonOn ("button_green"));
-			BikeFactoryTests.Drop ("check", "collider1", 8f);
-			Assert.True (BikeFactoryTests.ButtonOn ("button_green"));
+			Assert.False (Play.ButtonOn ("button_green"));
+			Play.Drop ("check", "collider1", 8f);
+			Assert.True (Play.ButtonOn ("button_green"));
 		}
 	}
 
@@ -37,17 +37,17 @@ public class OtherScenesTests
 		Clear ("soap", "soap ", "soap_tag", 118, 2);
 		Assert.Equal (118, GameManager.Instance.soapcount);
 		Assert.True (Player.Find ("soap").GetComponent<Drag> ());
-		Assert.False (BikeFactoryTests.ButtonOn ("btn1"));
+		Assert.False (Play.ButtonOn ("btn1"));
 		Clear ("soap", "soap ", "soap_tag", 119, 1);
 		Assert.False (Player.Find ("soap").GetComponent<Drag> ());
-		Assert.True (BikeFactoryTests.ButtonOn ("btn1"));
+		Assert.True (Play.ButtonOn ("btn1"));
 		Clear ("pipe2", "soap ", "soap_tag", 118, 1);
 		Assert.False (Player.Find ("pipe1").GetComponent<Drag> ());
-		Assert.True (BikeFactoryTests.ButtonOn ("btn3"));
+		Assert.True (Play.ButtonOn ("btn3"));
 		Clear ("ruster", "rust ", "scratch_tag", 3, 4);
 		Assert.False (Player.Find ("ruster").GetComponent<Drag> ());
 		Clear ("duster", "dust ", "dt_tag", 6, 4);
-		Assert.True (BikeFactoryTests.ButtonOn ("btn2"));
+		Assert.True (Play.ButtonOn ("btn2"));
 		Clear ("tool", "dent ", "dent_tag", 4, 4);
 		Player.Run (1f);
 		Assert.Equal (4f, Play.At ("next").localPosition.x, 3);
@@ -57,10 +57,10 @@ public class OtherScenesTests
 	public void RimTakesItsPiecesInOrder ()
 	{
 		Play.Open ("rim");
-		BikeFactoryTests.Drop ("boundry", "rim_collider", 0.1f);
+		Play.Drop ("boundry", "rim_collider", 0.1f);
 		Assert.False (Play.Printed ("colliding..."));
 		foreach (string piece in new[] { "tyre", "boundry", "center-part-2", "lines_layer", "lines_layer (1)", "lines_layer (2)" }) {
-			BikeFactoryTests.Drop (piece, "rim_collider", 9f);
+			Play.Drop (piece, "rim_collider", 9f);
 			Assert.False (Player.Find (piece).GetComponent<Drag_Game3> ());
 		}
 		Assert.Equal (6, Play.Count ("colliding..."));
@@ -78,7 +78,7 @@ public class OtherScenesTests
 		Assert.Equal (9.5f, Play.At ("tk2dCamera").localPosition.x, 3);
 		Player.Run (6.2f);
 		Assert.Equal (13.21f, Play.At ("next").localPosition.x, 3);
-		BikeFactoryTests.Step ("next", "next1", 2.1f);
+		Play.Step ("next", "next1", 2.1f);
 		Assert.True (Play.Printed ("error: Scene with build index: 68 couldn't be loaded because it has not been added to the build settings."));
 	}
 

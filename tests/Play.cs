@@ -37,4 +37,28 @@ static class Play
 	{
 		return Player.Find (name).transform;
 	}
+
+	public static bool ButtonOn (string name)
+	{
+		return Player.Find (name).GetComponent<tk2dButton> ().enabled;
+	}
+
+	public static bool Shown (string name)
+	{
+		return Player.Find (name).GetComponent<SpriteRenderer> ().enabled;
+	}
+
+	/// <summary>Presses a button, then lets the game run.</summary>
+	public static void Step (string button, string message, float seconds)
+	{
+		Player.Press (button, message);
+		Player.Run (seconds);
+	}
+
+	/// <summary>Drags an object onto another, then lets the game run.</summary>
+	public static void Drop (string part, string target, float seconds)
+	{
+		Player.Drag (part, target);
+		Player.Run (seconds);
+	}
 }
