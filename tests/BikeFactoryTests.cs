@@ -127,6 +127,8 @@ public class BikeFactoryTests
 		Play.Step ("robotic-hand", "rebotic_hand", 12f);
 		foreach (string tool in new[] { "iron_btn", "sucker_btn", "dent_filler_btn", "asstar_btn", "poloshing_btn", "dryer_btn" }) {
 			Assert.True (Play.ButtonOn (tool));
+			// The iron pass hands over to the sucker with its dim layer hidden again.
+			if (tool == "iron_btn" || tool == "sucker_btn") Assert.Equal (tool == "iron_btn", Play.Shown ("dim-layer-1 (2)"));
 			Play.Step (tool, tool, 3f);
 			Play.Step ("robotic-hand", "rebotic_hand", 25f);
 		}
