@@ -162,15 +162,12 @@ namespace UnityEngine
 			pendingLoad = scene;
 		}
 
-		internal static SceneInfo current;
-
 		static void Load (SceneInfo scene)
 		{
 			foreach (GameObject o in objects.ToArray ())
 				if (!o.kept && o) DestroyNow (o);
 			heldNames.Clear ();
 			foreach (GameObject o in objects) heldNames.Add (o.name);
-			current = scene;
 			Print ("scene " + scene.index + " " + scene.name);
 			var made = new List<MonoBehaviour> ();
 			foreach (SceneObject so in scene.objects) {

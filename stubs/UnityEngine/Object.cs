@@ -184,7 +184,7 @@ namespace UnityEngine
 	{
 		public bool enabled { get; set; } = true;
 
-		public bool isActiveAndEnabled { get { return enabled && this && gameObject.activeInHierarchy; } }
+		internal bool isActiveAndEnabled { get { return enabled && this && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine, UnityEngine.SceneManagement): time, input, the
+// Stand-in for the Unity engine (UnityEngine, UnityEngine.SceneManagement): input, the
 // application, logging, PlayerPrefs (kept in PlayerPrefs.txt in the working directory) and
 // scene loading.
 using System.Collections.Generic;
@@ -8,16 +8,9 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public static class Time
-	{
-		public static float time { get { return Engine.time; } }
-
-		public static float deltaTime { get { return Engine.FrameTime; } }
-	}
-
 	public enum KeyCode
 	{
-		None, Escape, Space, Return, Backspace
+		Escape
 	}
 
 	public static class Input
@@ -39,7 +32,7 @@ namespace UnityEngine
 
 	public enum NetworkReachability
 	{
-		NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork
+		NotReachable
 	}
 
 	public static class Application
@@ -123,7 +116,7 @@ namespace UnityEngine.SceneManagement
 {
 	public enum LoadSceneMode
 	{
-		Single, Additive
+		Single
 	}
 
 	public static class SceneManager

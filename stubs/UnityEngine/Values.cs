@@ -16,16 +16,9 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public static Vector3 zero { get { return new Vector3 (0, 0, 0); } }
-
 		public static Vector3 one { get { return new Vector3 (1, 1, 1); } }
 
 		public float magnitude { get { return (float)Math.Sqrt (x * x + y * y + z * z); } }
-
-		public static float Distance (Vector3 a, Vector3 b)
-		{
-			return (a - b).magnitude;
-		}
 
 		public static Vector3 operator + (Vector3 a, Vector3 b)
 		{
@@ -93,14 +86,6 @@ namespace UnityEngine
 	{
 		public byte r, g, b, a;
 
-		public Color32 (byte r, byte g, byte b, byte a)
-		{
-			this.r = r;
-			this.g = g;
-			this.b = b;
-			this.a = a;
-		}
-
 		public static implicit operator Color (Color32 c)
 		{
 			return new Color (c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f);
@@ -115,11 +100,6 @@ namespace UnityEngine
 		public static int Range (int min, int max)
 		{
 			return max <= min ? min : generator.Next (min, max);
-		}
-
-		public static float Range (float min, float max)
-		{
-			return min + (float)generator.NextDouble () * (max - min);
 		}
 	}
 }
