@@ -50,7 +50,7 @@ namespace UnityEngine
 			PlayerPrefs.Load ();
 		}
 
-		static MethodInfo FindMethod (Type type, string name, bool withValue)
+		internal static MethodInfo FindMethod (Type type, string name, bool withValue)
 		{
 			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType) {
 				foreach (MethodInfo m in t.GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {

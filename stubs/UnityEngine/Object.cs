@@ -103,12 +103,11 @@ namespace UnityEngine
 
 		internal Component GetComponent (Type type)
 		{
-			foreach (Component c in components)
-				if (c && type.IsInstanceOfType (c)) return c;
+			Component found = FindComponent (type);
 			// The stand-in's own component types are added blank on first use (missing art).
-			if (type.Assembly == typeof(Object).Assembly && !type.IsAbstract && type != typeof(Transform))
+			if (found == null && type.Assembly == typeof(Object).Assembly && !type.IsAbstract && type != typeof(Transform))
 				return AddComponent (type);
-			return null;
+			return found;
 		}
 
 		internal Component FindComponent (Type type)

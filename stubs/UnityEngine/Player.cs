@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using UnityEngine.Advertisements;
 using UnityEngine.UI;
 
@@ -61,7 +60,7 @@ namespace UnityEngine
 			tk2dButton button = go.GetComponent<tk2dButton> ();
 			button.messageName = message;
 			button.targetObject = Engine.behaviours.Where (b => b.gameObject.activeInHierarchy)
-				.FirstOrDefault (b => b.GetType ().GetMethod (message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null)?.gameObject;
+				.FirstOrDefault (b => Engine.FindMethod (b.GetType (), message, number != null) != null)?.gameObject;
 			if (!button.targetObject) {
 				Debug.LogError ("no script in this scene has " + message);
 				return;
@@ -78,7 +77,13 @@ namespace UnityEngine
 		static bool Hittable (GameObject go)
 		{
 			var colliders = go.components.Where (c => c is Collider || c is Collider2D).ToList ();
-			return colliders.Count == 0 || colliders.Any (c => c is Collider c3 ? c3.enabled : ((Behaviour)c).enabled);
+			return colliders.Count == 0 || colliders.Any (On);
+		}
+
+		/// <summary>The enabled flag, which Behaviour, Renderer and Collider each keep.</summary>
+		static bool On (Component c)
+		{
+			return c is Behaviour b ? b.enabled : c is Renderer r ? r.enabled : c is Collider k && k.enabled;
 		}
 
 		static void Tap (GameObject go, object value)
@@ -148,7 +153,7 @@ namespace UnityEngine
 
 		static string State (Component c)
 		{
-			string on = c is Behaviour b ? (b.enabled ? "on" : "off") : c is Renderer r ? (r.enabled ? "on" : "off") : c is Collider k ? (k.enabled ? "on" : "off") : "";
+			string on = c is Behaviour || c is Renderer || c is Collider ? (On (c) ? "on" : "off") : "";
 			switch (c) {
 			case SpriteRenderer s:
 				return "SpriteRenderer(" + on + " sprite=" + s.sprite?.name + " color=" + s.color + " order=" + s.sortingOrder + ")";
