@@ -307,7 +307,7 @@ public class workshop_11 : MonoBehaviour
             Config.play_sound("Clik_1 (1)", 1);
             Config.move_obj("robotic-hand", 10.53f, 0.02f, 1f);
             yield return new WaitForSeconds(1f);
-            Config.sprite_renderer_bool("dim-layer-1 (2))", true);
+            Config.sprite_renderer_bool("dim-layer-1 (2)", true);
 
             yield return new WaitForSeconds(0.5f);
             Config.sprite_renderer_bool("dim-layer-1 (4)", false);

@@ -127,8 +127,8 @@ public class BikeFactoryTests
 		Play.Step ("robotic-hand", "rebotic_hand", 12f);
 		foreach (string tool in new[] { "iron_btn", "sucker_btn", "dent_filler_btn", "asstar_btn", "poloshing_btn", "dryer_btn" }) {
 			Assert.True (Play.ButtonOn (tool));
-			// The iron pass hands over to the sucker with its dim layer hidden again.
-			if (tool == "iron_btn" || tool == "sucker_btn") Assert.Equal (tool == "iron_btn", Play.Shown ("dim-layer-1 (2)"));
+			// The iron pass hands over to the sucker with its dim layer hidden; stamping shows it again.
+			if (tool == "iron_btn" || tool == "sucker_btn" || tool == "dent_filler_btn") Assert.Equal (tool != "sucker_btn", Play.Shown ("dim-layer-1 (2)"));
 			Play.Step (tool, tool, 3f);
 			Play.Step ("robotic-hand", "rebotic_hand", 25f);
 		}
@@ -242,6 +242,7 @@ public class BikeFactoryTests
 	public void FinalRideThenNextOrHome ()
 	{
 		Play.Open ("last_scene", 4);
+		Assert.True (Player.Find ("bike4").activeSelf && !Player.Find ("bike1").activeSelf && !Player.Find ("bike3").activeSelf);
 		Player.Run (7.1f);
 		Assert.True (Play.Printed ("sound bike_sound (1) play"));
 		Assert.Equal (0f, Play.At ("bike1").localPosition.x);

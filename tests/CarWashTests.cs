@@ -158,9 +158,11 @@ public class CarWashTests
 		Rub ("collider_one", "red_f", null, 1);
 		Assert.False (Play.Printed ("ho rha hai..."));
 		Play.Step ("color_button", "color_button_fun", 0.6f);
+		Assert.False (Player.Find ("redcolor").activeSelf);
 		Player.Press ("red", "color_fun", 2);
 		Player.Run (1.1f);
 		Assert.Equal (2, GameManager.Instance.panelcolorcount);
+		Assert.True (Player.Find ("redcolor").activeSelf && !Player.Find ("orangecolor").activeSelf);
 		Rub ("collider_one", "red_f", null, 1);
 		Assert.True (Play.Printed ("ho rha hai..."));
 		Player.Run (3f);
@@ -169,7 +171,7 @@ public class CarWashTests
 		Player.Press ("t", "tyre_fun", 4);
 		Player.Run (1.1f);
 		Assert.Equal (4, GameManager.Instance.paneltyrecount);
-		Assert.False (Player.Find ("t11").activeSelf);
+		Assert.True (Player.Find ("t4").activeSelf && !Player.Find ("t11").activeSelf && !Player.Find ("t7").activeSelf);
 		Play.Step ("sticker_button", "sticker_button_fun", 0.6f);
 		Player.Press ("s", "sticker_fun", 3);
 		Player.Run (1.1f);

@@ -64,6 +64,8 @@ public class OtherScenesTests
 			Assert.False (Player.Find (piece).GetComponent<Drag_Game3> ());
 		}
 		Assert.Equal (6, Play.Count ("colliding..."));
+		// Parked on GameObject from the turned jaw, the piece keeps the angle it was turned to.
+		Assert.Equal (-59.248f, Play.At ("lines_layer (1)").eulerAngles.z, 2);
 		Assert.Equal (3.85f, Play.At ("next").localPosition.x, 3);
 	}
 

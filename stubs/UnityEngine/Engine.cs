@@ -12,8 +12,9 @@ namespace UnityEngine
 {
 	internal static class Engine
 	{
-		internal const float FrameTime = 1f / 30f;
-		internal static float time;
+		internal const int FramesPerSecond = 30;
+		internal const float FrameTime = 1f / FramesPerSecond;
+		static int frames;
 		internal static readonly List<GameObject> objects = new List<GameObject> ();
 		internal static readonly HashSet<string> heldNames = new HashSet<string> ();
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour> ();
@@ -45,9 +46,18 @@ namespace UnityEngine
 			destroyQueue.Clear ();
 			output.Clear ();
 			pendingLoad = null;
-			time = 0;
+			frames = 0;
 			Input.key = null;
 			PlayerPrefs.Load ();
+		}
+
+		/// <summary>Game time, taken from the count of frames so that it does not drift.</summary>
+		internal static float time { get { return (float)((double)frames / FramesPerSecond); } }
+
+		/// <summary>The active object of that name (as GameObject.Find), else the held inactive one.</summary>
+		internal static GameObject Held (string name)
+		{
+			return GameObject.Find (name) ?? objects.FirstOrDefault (o => o && o.name == name);
 		}
 
 		internal static MethodInfo FindMethod (Type type, string name, bool withValue)
@@ -119,7 +129,7 @@ namespace UnityEngine
 		/// <summary>One frame: Starts, Updates, coroutines, tweens, then the end of the frame.</summary>
 		internal static void Frame ()
 		{
-			time += FrameTime;
+			frames++;
 			foreach (MonoBehaviour b in behaviours.ToArray ()) {
 				if (!b.started && b.isActiveAndEnabled) {
 					b.started = true;
@@ -173,6 +183,7 @@ namespace UnityEngine
 			foreach (SceneObject so in scene.objects) {
 				GameObject go = objects.FirstOrDefault (o => o.name == so.name && !o.kept) ?? new GameObject (so.name);
 				if (so.tag != null) go.tag = so.tag;
+				if (so.inactive) go.SetActive (false);
 				foreach (string script in so.scripts) {
 					Component c = go.AddComponent (FindType (script), false);
 					if (c is MonoBehaviour b) made.Add (b);
@@ -227,8 +238,8 @@ namespace UnityEngine
 
 		static object Blank (Type type, string name)
 		{
-			if (type == typeof(GameObject)) return GameObject.Find (name) ?? new GameObject (name);
-			if (typeof(Component).IsAssignableFrom (type)) return (GameObject.Find (name) ?? new GameObject (name)).GetComponent (type);
+			if (type == typeof(GameObject)) return Held (name) ?? new GameObject (name);
+			if (typeof(Component).IsAssignableFrom (type)) return (Held (name) ?? new GameObject (name)).GetComponent (type);
 			if (type == typeof(Sprite) || type == typeof(AudioClip)) {
 				Object o = (Object)Activator.CreateInstance (type);
 				o.name = name;
@@ -239,8 +250,8 @@ namespace UnityEngine
 
 		static object Parse (Type type, string value)
 		{
-			if (type == typeof(GameObject)) return GameObject.Find (value);
-			if (typeof(Component).IsAssignableFrom (type)) return GameObject.Find (value).GetComponent (type);
+			if (type == typeof(GameObject)) return Held (value);
+			if (typeof(Component).IsAssignableFrom (type)) return Held (value).GetComponent (type);
 			if (type == typeof(Sprite) || type == typeof(AudioClip)) return Blank (type, value);
 			return Convert.ChangeType (value, type, CultureInfo.InvariantCulture);
 		}
@@ -257,6 +268,7 @@ namespace UnityEngine
 	{
 		internal string name;
 		internal string tag;
+		internal bool inactive;
 		internal readonly List<string> scripts = new List<string> ();
 		internal readonly List<string> disabled = new List<string> ();
 		internal readonly Dictionary<string, string> links = new Dictionary<string, string> ();
@@ -264,7 +276,7 @@ namespace UnityEngine
 
 	/// <summary>
 	/// One scene of the build list. scenes.txt holds "scene INDEX NAME" lines, each followed by
-	/// "OBJECT: SCRIPT ... field=value ... tag=TAG off=COMPONENT" lines; a value with spaces is
+	/// "OBJECT: SCRIPT ... field=value ... tag=TAG off=COMPONENT inactive" lines; a value with spaces is
 	/// written in double quotes, and "#" starts a comment.
 	/// </summary>
 	internal sealed class SceneInfo
@@ -288,7 +300,8 @@ namespace UnityEngine
 				var so = new SceneObject { name = line.Substring (0, colon).Trim () };
 				foreach (string word in Words (line.Substring (colon + 1))) {
 					int eq = word.IndexOf ('=');
-					if (eq < 0) so.scripts.Add (word);
+					if (word == "inactive") so.inactive = true;
+					else if (eq < 0) so.scripts.Add (word);
 					else if (word.StartsWith ("tag=")) so.tag = word.Substring (4);
 					else if (word.StartsWith ("off=")) so.disabled.Add (word.Substring (4));
 					else so.links [word.Substring (0, eq)] = word.Substring (eq + 1);

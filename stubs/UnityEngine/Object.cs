@@ -232,11 +232,12 @@ namespace UnityEngine
 		public Transform parent {
 			get { return parentTransform; }
 			set {
-				Vector3 world = position;
+				Vector3 world = position, angles = eulerAngles;
 				parentTransform?.children.Remove (this);
 				parentTransform = value;
 				value?.children.Add (this);
 				position = world;
+				eulerAngles = angles;
 			}
 		}
 

@@ -41,7 +41,7 @@ namespace UnityEngine
 		/// <summary>The active object of that name (as GameObject.Find), else the held inactive one.</summary>
 		public static GameObject Find (string name)
 		{
-			return GameObject.Find (name) ?? Engine.objects.FirstOrDefault (o => o && o.name == name);
+			return Engine.Held (name);
 		}
 
 		static GameObject Reachable (string name)
