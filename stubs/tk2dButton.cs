@@ -6,6 +6,8 @@ public class tk2dButton : Behaviour
 {
 	public GameObject targetObject;
 	public string messageName = "";
+	// Wired by the scene list: the button sends only its own message, and no other button sends it.
+	internal bool wired;
 
 	/// <summary>A tap; an item button hands its number on with the message.</summary>
 	internal void Tap (object value)

@@ -32,7 +32,7 @@ public class BikeFactoryTests
 	[Fact]
 	public void BikeSelectStepsTheCarouselAndKeepsVideoBikesLocked ()
 	{
-		Play.Open ("selection_scene");
+		Play.Open ("selection_scene", 3);
 		Player.Run (0.1f);
 		Play.Step ("pre_bike", "pre_bike", 0.1f);
 		Assert.True (Play.ButtonOn ("bike (2)") && !Play.ButtonOn ("bike (3)"));
@@ -43,16 +43,16 @@ public class BikeFactoryTests
 		Play.Step ("next_bike", "next_bike", 0.6f);
 		Assert.False (Play.ButtonOn ("bike") || Play.ButtonOn ("next_bike"));
 		Play.Step ("bike", "bike_4", 1);
-		Assert.Equal (1, GameManager.Instance.bike_no);
+		Assert.Equal (3, GameManager.Instance.bike_no);
 		Assert.Equal (1, Play.Count ("scene 0 LoadingScene"));
 		Play.Step ("pre_bike", "pre_bike", 0.6f);
 		Assert.True (Play.ButtonOn ("next_bike"));
 		Play.Step ("pre_bike", "pre_bike", 0.6f);
 		Play.Step ("pre_bike", "pre_bike", 0.6f);
 		Assert.True (Play.ButtonOn ("bike (2)") && !Play.ButtonOn ("pre_bike"));
-		Play.Step ("bike (2)", "bike_3", 0.1f);
+		Play.Step ("bike (2)", "bike_1", 0.1f);
 		Assert.False (Play.ButtonOn ("bike (2)") || Play.ButtonOn ("bike (3)"));
-		Assert.Equal (3, GameManager.Instance.bike_no);
+		Assert.Equal (1, GameManager.Instance.bike_no);
 		Player.Run (2.5f);
 		Assert.True (Play.Printed ("scene 47 road_scene"));
 	}

@@ -73,6 +73,11 @@ public class SharedPartsTests
 	{
 		Play.Open ("selection_scene");
 		Player.Run (0.1f);
+		// Locked bike 4 goes through no other button, and no number passes for the ad's result.
+		foreach (string other in new[] { "bike (2)", "nosuchbutton" }) Play.Step (other, "bike_4", 1);
+		Player.Press ("Video4_button", "HandleShowResult", 2);
+		Assert.Equal (1, Play.Count ("scene 0 LoadingScene"));
+		Assert.True (Player.Find ("Video4") && GameManager.Instance.bike_no == 1);
 		Button button = Player.Find ("Video3_button").GetComponent<Button> ();
 		Assert.False (button.interactable);
 		Assert.Equal ("lockIcon", Player.Find ("Video3").GetComponent<Image> ().sprite.name);

@@ -78,11 +78,12 @@ namespace UnityEngine
 			MethodInfo m = FindMethod (b.GetType (), name, withValue);
 			if (m == null) return false;
 			object[] args = null;
-			if (m.GetParameters ().Length == 1) {
-				Type p = m.GetParameters () [0].ParameterType;
-				args = new[] { value is IConvertible && p != typeof(object) && !p.IsInstanceOfType (value) ? Convert.ChangeType (value, p, CultureInfo.InvariantCulture) : value };
-			}
 			try {
+				if (m.GetParameters ().Length == 1) {
+					// A value the parameter cannot take is reported, as a script's exception is.
+					Type p = m.GetParameters () [0].ParameterType;
+					args = new[] { value is IConvertible && p != typeof(object) && !p.IsInstanceOfType (value) ? Convert.ChangeType (value, p, CultureInfo.InvariantCulture) : value };
+				}
 				if (m.Invoke (b, args) is IEnumerator routine) b.StartCoroutine (routine);
 			} catch (Exception e) {
 				Report (e);
@@ -188,6 +189,11 @@ namespace UnityEngine
 					Component c = go.AddComponent (FindType (script), false);
 					if (c is MonoBehaviour b) made.Add (b);
 				}
+				if (so.message != null) {
+					var button = go.GetComponent<tk2dButton> ();
+					button.messageName = so.message;
+					button.wired = true;
+				}
 				foreach (string off in so.disabled) {
 					Component c = go.GetComponent (FindType (off));
 					if (c is Behaviour b) b.enabled = false;
@@ -198,6 +204,8 @@ namespace UnityEngine
 			foreach (SceneObject so in scene.objects) {
 				GameObject go = objects.FirstOrDefault (o => o.name == so.name && !o.kept);
 				foreach (MonoBehaviour b in made.Where (m => m.gameObject == go)) Link (b, so);
+				if (so.message != null)
+					go.GetComponent<tk2dButton> ().targetObject = made.FirstOrDefault (m => FindMethod (m.GetType (), so.message, true) != null)?.gameObject;
 			}
 			foreach (MonoBehaviour b in made)
 				if (b) Call (b, "Awake");
@@ -269,6 +277,7 @@ namespace UnityEngine
 		internal string name;
 		internal string tag;
 		internal bool inactive;
+		internal string message;
 		internal readonly List<string> scripts = new List<string> ();
 		internal readonly List<string> disabled = new List<string> ();
 		internal readonly Dictionary<string, string> links = new Dictionary<string, string> ();
@@ -276,8 +285,8 @@ namespace UnityEngine
 
 	/// <summary>
 	/// One scene of the build list. scenes.txt holds "scene INDEX NAME" lines, each followed by
-	/// "OBJECT: SCRIPT ... field=value ... tag=TAG off=COMPONENT inactive" lines; a value with spaces is
-	/// written in double quotes, and "#" starts a comment.
+	/// "OBJECT: SCRIPT ... field=value ... tag=TAG off=COMPONENT sends=MESSAGE inactive" lines; a value
+	/// with spaces is written in double quotes, and "#" starts a comment.
 	/// </summary>
 	internal sealed class SceneInfo
 	{
@@ -304,6 +313,7 @@ namespace UnityEngine
 					else if (eq < 0) so.scripts.Add (word);
 					else if (word.StartsWith ("tag=")) so.tag = word.Substring (4);
 					else if (word.StartsWith ("off=")) so.disabled.Add (word.Substring (4));
+					else if (word.StartsWith ("sends=")) so.message = word.Substring (6);
 					else so.links [word.Substring (0, eq)] = word.Substring (eq + 1);
 				}
 				list [list.Count - 1].objects.Add (so);

@@ -52,18 +52,29 @@ namespace UnityEngine
 			return null;
 		}
 
-		/// <summary>Taps a tk2dButton whose message goes to the scene object that has that method.</summary>
+		/// <summary>
+		/// Taps a tk2dButton whose message goes to the scene object that has that method. A button
+		/// the scene wired sends only its own message, and a wired message goes through no other button.
+		/// </summary>
 		public static void Press (string buttonName, string message, int? number = null)
 		{
 			GameObject go = Reachable (buttonName);
 			if (!go) return;
 			tk2dButton button = go.GetComponent<tk2dButton> ();
-			button.messageName = message;
-			button.targetObject = Engine.behaviours.Where (b => b.gameObject.activeInHierarchy)
-				.FirstOrDefault (b => Engine.FindMethod (b.GetType (), message, number != null) != null)?.gameObject;
-			if (!button.targetObject) {
-				Debug.LogError ("no script in this scene has " + message);
+			tk2dButton owner = Engine.objects.Where (o => o).Select (o => (tk2dButton)o.FindComponent (typeof(tk2dButton)))
+				.FirstOrDefault (b => b && b.wired && b.messageName == message);
+			if (button.wired ? button.messageName != message : owner) {
+				Debug.LogError (button.wired ? buttonName + " sends " + button.messageName + ", not " + message : message + " is sent only by " + owner.name);
 				return;
+			}
+			if (!button.wired) {
+				button.messageName = message;
+				button.targetObject = Engine.behaviours.Where (b => b.gameObject.activeInHierarchy)
+					.FirstOrDefault (b => Engine.FindMethod (b.GetType (), message, number != null) != null)?.gameObject;
+				if (!button.targetObject) {
+					Debug.LogError ("no script in this scene has " + message);
+					return;
+				}
 			}
 			Tap (go, number);
 		}
