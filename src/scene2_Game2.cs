@@ -21,6 +21,17 @@ public class scene2_Game2 : MonoBehaviour
         // Fixes the camera to a 3:2 aspect so that the hard-coded tool positions line up on any
         // screen.
         Camera.main.aspect = 1.5f;
+        // Each car needs every tool's full count again: the triggers keep their counts in GameManager.
+        GameManager.Instance.used1 = false;
+        GameManager.Instance.staincount = 0;
+        GameManager.Instance.showerCount = 0;
+        GameManager.Instance.watercount = 0;
+        GameManager.Instance.smallcount = 0;
+        GameManager.Instance.bigcount = 0;
+        GameManager.Instance.paintcount = 0;
+        GameManager.Instance.paintcount1 = 0;
+        GameManager.Instance.shinecount = 0;
+        GameManager.Instance.shinecount1 = 0;
     }
 
     IEnumerator scene_fun()

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -13,15 +15,33 @@ public class CarWashTests
 		}
 	}
 
+	/// <summary>A tool button is switched on; a next button has slid in.</summary>
+	static bool Open (string next)
+	{
+		return next.StartsWith ("next_button") ? Math.Abs (Play.At (next).position.x + 4.02f) < 0.01f : Play.ButtonOn (next);
+	}
+
+	/// <summary>Rubs each spot with a tool: the next step stays closed until the last touch, then opens.</summary>
+	static void Clean (string tool, string tag, int times, string next, params string[] spots)
+	{
+		foreach (string spot in spots) Rub (tool, spot, tag, spot == spots.Last () ? times - 1 : times);
+		Player.Run (3.5f);
+		Assert.False (Open (next), next);
+		Rub (tool, spots.Last (), null, 1);
+		Player.Run (3.5f);
+		Assert.True (Open (next), next);
+	}
+
 	static string Bubble (int i)
 	{
 		return "bubbles (" + i + ")";
 	}
 
-	/// <summary>Opens wash3 and plays it through the dry step.</summary>
-	static void WashUpToDust ()
+	/// <summary>Opens wash3, afresh or as the next car of the session, and plays it through the dry step.</summary>
+	static void WashUpToDust (bool sameSession = false)
 	{
-		Play.Open ("wash3");
+		if (sameSession) Player.Load ("wash3");
+		else Play.Open ("wash3");
 		GameManager.Instance.carCount = 3;
 		Player.Run (0.2f);
 		Play.Step ("scene_off", "scene_fun", 1.1f);
@@ -74,36 +94,39 @@ public class CarWashTests
 		WashUpToDust ();
 		Assert.True (Play.ButtonOn ("dust_button"));
 		Play.Step ("dust_button", "dust_button_fun", 2);
-		Rub ("tyre_brush", "dust1", "dusts", 9);
-		Rub ("tyre_brush", "dust2", "dusts", 9);
-		Player.Run (1.5f);
+		Clean ("tyre_brush", "dusts", 9, "sponge_button", "dust1", "dust2");
+		string[] bubbles = Enumerable.Range (1, 78).Select (Bubble).ToArray ();
 		Play.Step ("sponge_button", "sponge_button_fun", 2);
-		for (int i = 1; i <= 78; i++) Rub ("wash_sponge", Bubble (i), "dropss", 1);
-		Player.Run (3.5f);
-		Assert.Equal (-4.02f, Play.At ("next_button").position.x, 2);
+		Clean ("wash_sponge", "dropss", 1, "next_button", bubbles);
 		Play.Step ("next_button", "next_button_fun", 1.1f);
 		Play.Step ("shower_button", "shower_button_fun", 2);
-		for (int i = 1; i <= 78; i++) Rub ("water_shower", Bubble (i), null, 6);
-		Player.Run (1.5f);
+		Clean ("water_shower", null, 6, "viper_button", bubbles);
 		Play.Step ("viper_button", "viper_button_fun", 2);
-		for (int i = 1; i <= 7; i++) Rub ("viper", "small" + i, "smalls", 1);
-		Player.Run (1.5f);
+		Clean ("viper", "smalls", 1, "cloth_button", Enumerable.Range (1, 7).Select (i => "small" + i).ToArray ());
 		Play.Step ("cloth_button", "cloth_button_fun", 2);
-		for (int i = 1; i <= 9; i++) Rub ("cloth", "big" + i, "bigs", 1);
-		Player.Run (3.5f);
+		Clean ("cloth", "bigs", 1, "next_button1", Enumerable.Range (1, 9).Select (i => "big" + i).ToArray ());
 		Play.Step ("next_button1", "next_button_fun1", 1.1f);
+		string[] drops = { "paint_drop", "paint_drop1", "paint_drop2" };
 		Play.Step ("paint_button", "paint_button_fun", 2);
-		foreach (string drop in new[] { "paint_drop", "paint_drop1", "paint_drop2" }) Rub ("shiner_shower", drop, "paintsss", 1);
-		Player.Run (1.5f);
+		Clean ("shiner_shower", "paintsss", 1, "paint_sponge_button", drops);
 		Play.Step ("paint_sponge_button", "paint_sponge_button_fun", 2);
 		Rub ("shiner_sponge", "shining_layer", "shines", 1);
-		foreach (string drop in new[] { "paint_drop", "paint_drop1", "paint_drop2" }) Rub ("shiner_sponge", drop, null, 3);
-		Player.Run (1.5f);
+		Clean ("shiner_sponge", null, 3, "paint_machine_button", drops);
 		Play.Step ("paint_machine_button", "paint_machine_button_fun", 2);
-		Rub ("shiner_machine", "shining_layer", null, 12);
-		Player.Run (3.5f);
+		Clean ("shiner_machine", null, 12, "next_button2", "shining_layer");
 		Play.Step ("next_button2", "next_button_fun2", 2.1f);
 		Assert.True (Play.Printed ("scene 35 paint3"));
+	}
+
+	[Fact]
+	public void NextCarOfTheSessionNeedsTheFullDustCountAgain ()
+	{
+		WashUpToDust ();
+		Play.Step ("dust_button", "dust_button_fun", 2);
+		Clean ("tyre_brush", "dusts", 9, "sponge_button", "dust1", "dust2");
+		WashUpToDust (sameSession: true);
+		Play.Step ("dust_button", "dust_button_fun", 2);
+		Clean ("tyre_brush", "dusts", 9, "sponge_button", "dust1", "dust2");
 	}
 
 	[Fact]
