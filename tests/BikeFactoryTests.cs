@@ -76,7 +76,7 @@ public class BikeFactoryTests
 	}
 
 	[Fact]
-	public void DeliveryGoesByCartHelicopterOrShip ()
+	public void DeliveryGoesByCartTruckHelicopterOrShip ()
 	{
 		Play.Open ("drop_bike_scene", 2);
 		Player.Run (1f);
@@ -90,6 +90,13 @@ public class BikeFactoryTests
 		Assert.True (Play.Shown ("next") && Play.ButtonOn ("next"));
 		Play.Step ("next", "next", 2.1f);
 		Assert.True (Play.Printed ("scene 43 workshop_1"));
+
+		Play.Open ("drop_bike_scene", 1);
+		Player.Run (7f);
+		Play.Drop ("Layer-0-2", "truck", 4f);
+		Assert.Equal (10.02f - 0.94f, Play.At ("Layer-0-2").position.x, 2);
+		Assert.Equal (0.7575735f, Play.At ("Layer-0-2").localScale.x, 3);
+		Assert.True (Play.Shown ("next") && Play.ButtonOn ("next"));
 
 		Play.Open ("drop_bike_scene", 3);
 		Player.Run (13f);
@@ -196,7 +203,10 @@ public class BikeFactoryTests
 		Player.Run (3.1f);
 		Play.Drop ("rim1", "rim", 0.1f);
 		Play.Step ("rim_btn", "rim_btn", 1.1f);
-		Play.Drop ("seat_1", "rim", 0.5f);
+		// A part of the open grid dropped on another part's slot is ignored.
+		string seat = Sprite ("seat");
+		Play.Drop ("rim1", "seat", 0.5f);
+		Assert.Equal (seat, Sprite ("seat"));
 		Assert.Equal ("rim", Sprite ("rim"));
 		Play.Drop ("rim2", "rim", 0.5f);
 		Assert.Equal ("rim2", Sprite ("rim"));
