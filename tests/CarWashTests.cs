@@ -121,12 +121,11 @@ public class CarWashTests
 	[Fact]
 	public void NextCarOfTheSessionNeedsTheFullDustCountAgain ()
 	{
-		WashUpToDust ();
-		Play.Step ("dust_button", "dust_button_fun", 2);
-		Clean ("tyre_brush", "dusts", 9, "sponge_button", "dust1", "dust2");
-		WashUpToDust (sameSession: true);
-		Play.Step ("dust_button", "dust_button_fun", 2);
-		Clean ("tyre_brush", "dusts", 9, "sponge_button", "dust1", "dust2");
+		foreach (bool sameSession in new[] { false, true }) {
+			WashUpToDust (sameSession);
+			Play.Step ("dust_button", "dust_button_fun", 2);
+			Clean ("tyre_brush", "dusts", 9, "sponge_button", "dust1", "dust2");
+		}
 	}
 
 	[Fact]

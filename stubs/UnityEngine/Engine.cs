@@ -189,11 +189,6 @@ namespace UnityEngine
 					Component c = go.AddComponent (FindType (script), false);
 					if (c is MonoBehaviour b) made.Add (b);
 				}
-				if (so.message != null) {
-					var button = go.GetComponent<tk2dButton> ();
-					button.messageName = so.message;
-					button.wired = true;
-				}
 				foreach (string off in so.disabled) {
 					Component c = go.GetComponent (FindType (off));
 					if (c is Behaviour b) b.enabled = false;
@@ -204,8 +199,12 @@ namespace UnityEngine
 			foreach (SceneObject so in scene.objects) {
 				GameObject go = objects.FirstOrDefault (o => o.name == so.name && !o.kept);
 				foreach (MonoBehaviour b in made.Where (m => m.gameObject == go)) Link (b, so);
-				if (so.message != null)
-					go.GetComponent<tk2dButton> ().targetObject = made.FirstOrDefault (m => FindMethod (m.GetType (), so.message, true) != null)?.gameObject;
+				if (so.message != null) {
+					var button = go.GetComponent<tk2dButton> ();
+					button.messageName = so.message;
+					button.wired = true;
+					button.targetObject = made.FirstOrDefault (m => FindMethod (m.GetType (), so.message, true) != null)?.gameObject;
+				}
 			}
 			foreach (MonoBehaviour b in made)
 				if (b) Call (b, "Awake");

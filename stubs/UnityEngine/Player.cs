@@ -61,13 +61,17 @@ namespace UnityEngine
 			GameObject go = Reachable (buttonName);
 			if (!go) return;
 			tk2dButton button = go.GetComponent<tk2dButton> ();
-			tk2dButton owner = Engine.objects.Where (o => o).Select (o => (tk2dButton)o.FindComponent (typeof(tk2dButton)))
-				.FirstOrDefault (b => b && b.wired && b.messageName == message);
-			if (button.wired ? button.messageName != message : owner) {
-				Debug.LogError (button.wired ? buttonName + " sends " + button.messageName + ", not " + message : message + " is sent only by " + owner.name);
+			if (button.wired && button.messageName != message) {
+				Debug.LogError (buttonName + " sends " + button.messageName + ", not " + message);
 				return;
 			}
 			if (!button.wired) {
+				tk2dButton owner = Engine.objects.Where (o => o).Select (o => (tk2dButton)o.FindComponent (typeof(tk2dButton)))
+					.FirstOrDefault (b => b && b.wired && b.messageName == message);
+				if (owner) {
+					Debug.LogError (message + " is sent only by " + owner.name);
+					return;
+				}
 				button.messageName = message;
 				button.targetObject = Engine.behaviours.Where (b => b.gameObject.activeInHierarchy)
 					.FirstOrDefault (b => Engine.FindMethod (b.GetType (), message, number != null) != null)?.gameObject;
