@@ -209,8 +209,8 @@ public class AdsManager : MonoBehaviour
 	#region For Be_Rewarded_Video_Ads
 
 	/// <summary>
-	/// The handlers are added again on every call, and RewardBasedVideoAd.Instance is shared, so
-	/// each reload adds another copy of each handler and later events run once per earlier load.
+	/// RewardBasedVideoAd.Instance is shared, so each handler is taken off before it is added again
+	/// and every event runs once however many times the video is reloaded.
 	/// </summary>
 	public void Load_RewardBasedVideo ()
 	{
@@ -218,6 +218,13 @@ public class AdsManager : MonoBehaviour
 		AdRequest request = CreateAdRequest ();
         // Load the rewarded video with the request.
         rewardBasedVideo.LoadAd(request, ElneRexAds.rewarded_id);
+		rewardBasedVideo.OnAdLoaded -= HandleRewardBasedVideoLoaded;
+		rewardBasedVideo.OnAdFailedToLoad -= HandleRewardBasedVideoFailedToLoad;
+		rewardBasedVideo.OnAdOpening -= HandleRewardBasedVideoOpened;
+		rewardBasedVideo.OnAdStarted -= HandleRewardBasedVideoStarted;
+		rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+		rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
+		rewardBasedVideo.OnAdLeavingApplication -= HandleRewardBasedVideoLeftApplication;
 		rewardBasedVideo.OnAdLoaded += HandleRewardBasedVideoLoaded;
 		rewardBasedVideo.OnAdFailedToLoad += HandleRewardBasedVideoFailedToLoad;
 		rewardBasedVideo.OnAdOpening += HandleRewardBasedVideoOpened;

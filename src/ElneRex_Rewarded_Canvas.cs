@@ -75,15 +75,12 @@ public class ElneRex_Rewarded_Canvas : MonoBehaviour
 
 	void ShowAd ()
 	{
-		// The Google video unlocks as soon as it starts to show, not when a reward is granted; the
-		// Unity Ads path below unlocks only when the video is finished.
+		// The Google video unlocks only when its reward is granted, for the button that showed it;
+		// the Unity Ads path below unlocks only when the video is finished.
 		if (rewardBasedVideo.IsLoaded ()) {
+			rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
+			rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
 			rewardBasedVideo.Show ();
-			PlayerPrefs.SetInt (gameObject.name, 1);
-			myButton.onClick.RemoveListener (ShowAd);
-			Destroy (this);
-			Destroy (videoIcon);
-			myButton.interactable = true;
 		} else {
 			var options = new ShowOptions {
 				resultCallback = HandleShowResult
@@ -123,5 +120,26 @@ public class ElneRex_Rewarded_Canvas : MonoBehaviour
 		MonoBehaviour.print (
 			"HandleRewardBasedVideoFailedToLoad event received with message: " + args.Message);
 		RequestRewardBasedVideo ();
+	}
+
+	void HandleRewardBasedVideoRewarded (object sender, Reward args)
+	{
+		HandleShowResult (ShowResult.Finished);
+	}
+
+	void HandleRewardBasedVideoClosed (object sender, System.EventArgs args)
+	{
+		rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+		rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
+		// A video closed before its reward leaves the button locked; the next one lets the player try again.
+		RequestRewardBasedVideo ();
+	}
+
+	// The ad object is shared and outlives this button, so its handlers are taken off here.
+	void OnDestroy ()
+	{
+		RewardBasedVideoAd.Instance.OnAdFailedToLoad -= HandleRewardBasedVideoFailedToLoad;
+		RewardBasedVideoAd.Instance.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+		RewardBasedVideoAd.Instance.OnAdClosed -= HandleRewardBasedVideoClosed;
 	}
 }

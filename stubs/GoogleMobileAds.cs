@@ -1,6 +1,7 @@
 // Stand-in for Google Mobile Ads (GoogleMobileAds.Api): the ad service is not rebuilt. Requests
-// are printed; no ad ever loads by itself and no load event fires. Only a test's own call to
-// TestMarkLoaded makes an interstitial or a rewarded video loaded.
+// are printed; no ad ever loads by itself and no event fires on its own. Only a test's own calls
+// change that: TestMarkLoaded makes an interstitial or a rewarded video loaded, TestClose ends a
+// shown rewarded video with or without its reward, and TestFailToLoad fails a rewarded load.
 using System;
 using UnityEngine;
 
@@ -149,6 +150,19 @@ namespace GoogleMobileAds.Api
 		{
 			Instance.loaded = true;
 			Instance.OnAdLoaded?.Invoke (Instance, EventArgs.Empty);
+		}
+
+		/// <summary>Test only: the shown video closes, after granting its reward when rewarded is true.</summary>
+		public static void TestClose (bool rewarded)
+		{
+			if (rewarded) Instance.OnAdRewarded?.Invoke (Instance, new Reward ());
+			Instance.OnAdClosed?.Invoke (Instance, EventArgs.Empty);
+		}
+
+		/// <summary>Test only: the video's load fails.</summary>
+		public static void TestFailToLoad ()
+		{
+			Instance.OnAdFailedToLoad?.Invoke (Instance, new AdFailedToLoadEventArgs { Message = "No fill" });
 		}
 
 		public void LoadAd (AdRequest request, string adUnitId)

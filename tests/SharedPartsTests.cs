@@ -38,6 +38,11 @@ public class SharedPartsTests
 		Player.Run (0.1f);
 		AdsManager ads = AdsManager.instance;
 		ads.Load_RewardBasedVideo ();
+		ads.Load_RewardBasedVideo ();
+		// However often it is reloaded, a failure is handled once and retried once.
+		RewardBasedVideoAd.TestFailToLoad ();
+		Assert.Equal (1, Play.Count ("HandleRewardBasedVideoFailedToLoad event received with message: No fill"));
+		Assert.Equal (3, Play.Count ("ad rewarded requested"));
 		ads.Show_Rewarded_Video ();
 		ads.Show_Unity_Video_Ad ();
 		Assert.DoesNotContain (Player.Output, l => l.EndsWith (" shown") || l.StartsWith ("ad unity video"));
@@ -87,10 +92,23 @@ public class SharedPartsTests
 		RewardBasedVideoAd.TestMarkLoaded ();
 		Player.Run (0.1f);
 		Assert.True (button.interactable);
-		Unlock ("Video3_button");
+		// A Google video unlocks only on its reward, and only the button that showed it.
+		Unlock ("Video4_button");
 		Assert.True (Play.Printed ("ad rewarded shown"));
+		RewardBasedVideoAd.TestClose (false);
+		RewardBasedVideoAd.TestMarkLoaded ();
+		Player.Run (0.1f);
+		Unlock ("Video3_button");
+		Assert.True (Player.Find ("Video4") && Player.Find ("Video3"));
+		RewardBasedVideoAd.TestClose (true);
+		Player.Run (0.1f);
 		Assert.False (Player.Find ("Video3"));
+		Assert.True (Player.Find ("Video4"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("Video3_button"));
+		// The unlocked button's script is gone and no longer answers the shared ad's failures.
+		int requests = Play.Count ("ad rewarded requested");
+		RewardBasedVideoAd.TestFailToLoad ();
+		Assert.Equal (requests + 1, Play.Count ("ad rewarded requested"));
 		Player.Press ("next_bike", "next_bike");
 		Player.Press ("next_bike", "next_bike");
 		Assert.True (Player.Find ("bike (1)").GetComponent<tk2dButton> ().enabled);

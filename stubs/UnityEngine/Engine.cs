@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's player loop: frames of 1/30 s, Start/Update, coroutines,
+// Stand-in for the Unity engine's player loop: frames of 1/30 s, Start/Update/OnDestroy, coroutines,
 // tweens, delayed Destroy, scene loads from the build list (scenes.txt) and printed output.
 using System;
 using System.Collections;
@@ -108,6 +108,7 @@ namespace UnityEngine
 				Kill (go);
 				objects.Remove (go);
 			} else if (obj is Component c) {
+				if (c is MonoBehaviour b) Call (b, "OnDestroy");
 				c.destroyed = true;
 				c.gameObject.components.Remove (c);
 				behaviours.Remove (c as MonoBehaviour);
@@ -120,7 +121,8 @@ namespace UnityEngine
 		static void Kill (GameObject go)
 		{
 			go.destroyed = true;
-			foreach (Component c in go.components) {
+			foreach (Component c in go.components.ToArray ()) {
+				if (c is MonoBehaviour b) Call (b, "OnDestroy");
 				c.destroyed = true;
 				behaviours.Remove (c as MonoBehaviour);
 			}
