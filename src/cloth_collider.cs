@@ -7,6 +7,7 @@ using UnityEngine;
 /// and the other collider is tagged "bigs".
 /// </summary>
 public class cloth_collider : MonoBehaviour {
+    bool finished;
 
     // Use this for initialization
     void Start () {
@@ -40,10 +41,11 @@ public class cloth_collider : MonoBehaviour {
         }
 
 
-        // Nine cleared marks finish the room; each later trigger contact also enters here.
-        if (GameManager.Instance.bigcount >= 9)
+        // Nine cleared marks finish the room, once; later trigger contacts pass by.
+        if (GameManager.Instance.bigcount >= 9 && !finished)
         {
             Debug.Log("in11");
+            finished = true;
             GameObject.Find("viper_button").GetComponent<Animator>().enabled = false;
             GameObject.Find("viper_button").GetComponent<tk2dButton>().enabled = false;
             Destroy(GameObject.Find("cloth").GetComponent<cloth_drag>());

@@ -400,6 +400,7 @@ public class engine_trigger : MonoBehaviour
                 yield return new WaitForSeconds(1f);
                 Config.z_rotate_local("eright", -2.42f, 1f);
                 yield return new WaitForSeconds(1f);
+                iTween.Stop(GameObject.Find("hammer_tool"));
                 // The hammer slides off to x 7.7, out of the work area, after the second part is
                 // set.
                 Config.move_obj_x("hammer_tool", 7.7f, 1f);

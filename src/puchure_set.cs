@@ -71,9 +71,9 @@ public class puchure_set : MonoBehaviour {
 		yield return new WaitForSeconds (0.5f);
 		Config.animation_bool ("machine-pin", true);
 		yield return new WaitForSeconds (0.5f);
-		// Float steps of 0.1 pile up rounding error, so i may stop just short of 1 and j never
-		// lands exactly on 0; the j != 0 test cannot be counted on to skip the last frame.
-		for (float i = 0; i <= 1; i += 0.1f) {
+		// Float steps of 0.1 pile up rounding error, so the bound sits half a step above 1 for the
+		// last pass to reach 1; j never lands exactly on 0, so the j != 0 test skips no frame.
+		for (float i = 0; i < 1.05f; i += 0.1f) {
 			// j is a field that is never reset, so it keeps falling into negative values if
 			// on_machine runs again.
 			j = j - 0.1f;

@@ -149,7 +149,7 @@ public class scan_collider : MonoBehaviour
             // Re-enable the target for the stethoscope, which is moved in just above.
             GameObject.Find("collider1").GetComponent<BoxCollider>().enabled = true;
             yield return new WaitForSeconds(1.2f);
-            GameObject.Find("hand1").GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("hand1").GetComponent<SpriteRenderer>().enabled = true;
         }
         // This is the last step. The finish button is only enabled at the end of it.
         if (transform.name == "collider1" && col.gameObject.transform.name == "check")

@@ -147,7 +147,7 @@ public class scan_collider2 : MonoBehaviour
             // Re-enable the target for the stethoscope.
             GameObject.Find("collider1").GetComponent<BoxCollider>().enabled = true;
             yield return new WaitForSeconds(1.2f);
-            GameObject.Find("hand1").GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("hand1").GetComponent<SpriteRenderer>().enabled = true;
         }
         if (transform.name == "collider1" && col.gameObject.transform.name == "check")
         {

@@ -89,7 +89,7 @@ public class scan_collider4 : MonoBehaviour
 			iTween.MoveTo (GameObject.Find ("check"), iTween.Hash ("x", -2.58f, "y", -0.56f, "easetype", iTween.EaseType.easeInElastic, "time", 1f, "islocal", true));
 			GameObject.Find ("collider1").GetComponent <BoxCollider>().enabled = true;
 			yield return new WaitForSeconds (1.2f);
-			GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = false;
+			GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = true;
 		}
 		if (gameObject.transform.name == "collider1" && col.gameObject.transform.name == "check") {
 			GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = false;

@@ -106,8 +106,8 @@ public class scan_collider5 : MonoBehaviour {
 			iTween.MoveTo(GameObject.Find("check"),iTween.Hash("x",-2.58f, "y",-0.56f, "easetype", iTween.EaseType.easeInElastic , "time", 1f,"islocal",true));
 			GameObject.Find ("collider1").GetComponent<BoxCollider> ().enabled = true;
 			yield return new WaitForSeconds (1.2f);
-			// The hand sprite stays hidden here, unlike after the thermometer step.
-			GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = false;
+			// The hand sprite shows again for the stethoscope, as after the thermometer step.
+			GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = true;
 		}
 
 		// Heartbeat step with "check", the last tool; finishing it enables the green button

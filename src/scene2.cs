@@ -621,10 +621,10 @@ public class scene2 : MonoBehaviour
 		GameObject.Find ("soap-buble (51)").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find ("soap-buble (52)").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find ("soap-buble (53)").GetComponent<BoxCollider>().enabled = true;
-		// comp2 runs only when this left pass finishes. The second sweep below has no OnComplete,
-		// so the collider stays on until the scene leaves this step.
+		// comp2 runs only when this left pass finishes, so the wait covers its 6.6 units at speed 1.
+		// The second sweep below has no OnComplete.
 		iTween.MoveTo(GameObject.Find ("shower"),iTween.Hash("x",-4.4f,"easetype",iTween.EaseType.linear,"speed",1f,"islocal",true,"OnComplete","comp2","OnCompleteTarget",this.gameObject));
-		yield return new WaitForSeconds(6f);
+		yield return new WaitForSeconds(7f);
 		iTween.MoveTo(GameObject.Find ("shower"),iTween.Hash("x",2.2f,"easetype",iTween.EaseType.linear,"speed",1f,"islocal",true));
 		yield return new WaitForSeconds(6f);
 		GameObject.Find ("shower").GetComponent<BoxCollider>().enabled = true;

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class shine_machine_collider : MonoBehaviour {
+	bool finished;
 
 	void Start () {
 		
@@ -39,9 +40,10 @@ public class shine_machine_collider : MonoBehaviour {
 
 		// One cleared spot finishes the step. Removing the drag component stops further dragging
 		// before the machine slides off screen.
-		if (GameManager.Instance.shinecount1 >= 1) {
+		if (GameManager.Instance.shinecount1 >= 1 && !finished) {
 
 			Debug.Log ("in11");
+			finished = true;
 
 			GameObject.Find ("machine_sound").GetComponent<AudioSource>().Stop ();
 			Destroy(GameObject.Find("shiner_machine").GetComponent<shine_machine_drag>());

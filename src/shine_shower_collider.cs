@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class shine_shower_collider : MonoBehaviour {
+	bool finished;
 
 	void Start () {
 		
@@ -35,9 +36,10 @@ public class shine_shower_collider : MonoBehaviour {
 
 		// Three finished patches end spraying. The drag component is destroyed first so the tool
 		// cannot be moved while it leaves.
-		if (GameManager.Instance.paintcount >= 3) {
+		if (GameManager.Instance.paintcount >= 3 && !finished) {
 
 			Debug.Log ("in11");
+			finished = true;
 
 			GameObject.Find ("spray_sound").GetComponent<AudioSource>().Stop ();
 			Destroy(GameObject.Find("shiner_shower").GetComponent<shine_shower_drag>());

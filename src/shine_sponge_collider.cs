@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class shine_sponge_collider : MonoBehaviour {
+	bool finished;
 
 	void Start () {
 		
@@ -51,9 +52,10 @@ public class shine_sponge_collider : MonoBehaviour {
 
 		// The step ends only when both goals are met: at least one shine spot fully shown and
 		// three patches rubbed off.
-		if (GameManager.Instance.shinecount >= 1 && GameManager.Instance.paintcount1 >=3) {
+		if (GameManager.Instance.shinecount >= 1 && GameManager.Instance.paintcount1 >=3 && !finished) {
 
 			Debug.Log ("in11");
+			finished = true;
 
 			GameObject.Find ("rub_sound").GetComponent<AudioSource>().Stop ();
 			Destroy(GameObject.Find("shiner_sponge").GetComponent<shine_sponge_drag>());

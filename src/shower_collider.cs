@@ -7,6 +7,7 @@ using System.Collections;
 /// </summary>
 public class shower_collider : MonoBehaviour
 {
+	bool finished;
 
 	void Start()
 	{
@@ -36,9 +37,10 @@ public class shower_collider : MonoBehaviour
 		}
 		// This check runs on every trigger, including ones that hit no drop, so 78 cleared drops
 		// finishes the step even if drops remain.
-		if (GameManager.Instance.watercount >= 78)
+		if (GameManager.Instance.watercount >= 78 && !finished)
 		{
 			Debug.Log("in11");
+			finished = true;
 			GameObject.Find("shower_sound").GetComponent<AudioSource>().Stop();
 			// Removing the drag script first stops the player pulling the shower back while it
 			// slides away.

@@ -6,6 +6,7 @@ using System.Collections;
 /// </summary>
 public class sponge_collider : MonoBehaviour
 {
+	bool finished;
 
 	void Start()
 	{
@@ -27,11 +28,12 @@ public class sponge_collider : MonoBehaviour
 				col.gameObject.GetComponent<BoxCollider>().enabled = false;
 			}
 		}
-		// No guard flag, so every later trigger after 78 repeats the finish sequence, sounds and
+		// finished keeps later triggers after 78 from repeating the finish sequence, sounds and
 		// moves.
-		if (GameManager.Instance.showerCount >= 78)
+		if (GameManager.Instance.showerCount >= 78 && !finished)
 		{
 			Debug.Log("in11");
+			finished = true;
 			GameObject.Find("rub_sound").GetComponent<AudioSource>().Stop();
 			Destroy(GameObject.Find("wash_sponge").GetComponent<sponge_drag>());
 			yield return new WaitForSeconds(.2f);

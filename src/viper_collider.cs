@@ -6,6 +6,7 @@ using System.Collections;
 /// </summary>
 public class viper_collider : MonoBehaviour
 {
+	bool finished;
 
 	void Start()
 	{
@@ -27,9 +28,10 @@ public class viper_collider : MonoBehaviour
 			}
 
 		}
-		if (GameManager.Instance.smallcount >= 7)
+		if (GameManager.Instance.smallcount >= 7 && !finished)
 		{
 			Debug.Log("in11");
+			finished = true;
 			Destroy(GameObject.Find("viper").GetComponent<viper_drag>());
 			yield return new WaitForSeconds(.2f);
 			GameObject.Find("csound").GetComponent<AudioSource>().Play();

@@ -58,6 +58,7 @@ public class work4_trigger : MonoBehaviour {
 			Config.action_particle ("Hit_03", 1);
 			Config.play_sound ("Clik_1 (1)", 1);
 			Config._destroy_drag ("boundry");
+			Config.box_collider_bool ("boundry", false);
 			Config._set_position ("boundry", 2.58f, -0.09f);
 			Config.move_obj ("boundry", 4.55f, 1.24f, 1);
 			yield return new WaitForSeconds (1.2f);

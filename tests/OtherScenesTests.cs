@@ -62,6 +62,8 @@ public class OtherScenesTests
 		foreach (string piece in new[] { "tyre", "boundry", "center-part-2", "lines_layer", "lines_layer (1)", "lines_layer (2)" }) {
 			Play.Drop (piece, "rim_collider", 9f);
 			Assert.False (Player.Find (piece).GetComponent<Drag_Game3> ());
+			// A parked piece cannot trigger its branch again as the jaws and the collider move.
+			Assert.False (Player.Find (piece).GetComponent<BoxCollider> ().enabled);
 		}
 		Assert.Equal (6, Play.Count ("colliding..."));
 		// Parked on GameObject from the turned jaw, the piece keeps the angle it was turned to.
