@@ -27,12 +27,12 @@ public class collider1 : MonoBehaviour
             // Each sponge contact raises the bubble's alpha by 0.12, so a bubble starting at alpha
             // 0 needs nine touches to reach 1 (8 × 0.12 = 0.96, 9 × 0.12 = 1.08).
             col.gameObject.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer>().color.a + 0.12f);
-            if (col.gameObject.GetComponent<SpriteRenderer>().color.a >= 1f)
+            if (col.gameObject.GetComponent<SpriteRenderer>().color.a >= 1f && col.enabled)
             {
                 GameManager.Instance.showerCount += 1;
                 Debug.Log("shower 2" + GameManager.Instance.showerCount);
-                // Disabling the collider stops further contacts with this bubble, so each one adds
-                // to showerCount at most once in this stage.
+                // Disabling the collider stops further contacts with this bubble, and a contact still
+                // pending finds it off, so each one adds to showerCount at most once in this stage.
                 col.gameObject.GetComponent<BoxCollider>().enabled = false;
             }
         }

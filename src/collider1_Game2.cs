@@ -25,8 +25,8 @@ public class collider1_Game2 : MonoBehaviour {
     /// </summary>
     IEnumerator OnTriggerEnter(Collider col)
     {
-        // The delay is counted before any check, so a bubble touched again during this wait can
-        // still be counted by more than one pending coroutine.
+        // The delay is counted before any check, so a bubble touched again during this wait has
+        // more than one pending coroutine; only one that finds its collider still on counts it.
         yield return new WaitForSeconds(0.1f);
         if (gameObject.transform.name == "sponge" && col.gameObject.transform.tag == "bubbles")
         {
@@ -35,7 +35,7 @@ public class collider1_Game2 : MonoBehaviour {
             // Each sponge contact adds 0.12 alpha and forces the tint to white. From alpha 0, nine
             // contacts are needed to reach 1 (0.12 × 9 = 1.08).
             col.gameObject.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, col.gameObject.GetComponent<SpriteRenderer>().color.a + 0.12f);
-            if (col.gameObject.GetComponent<SpriteRenderer>().color.a >= 1)
+            if (col.gameObject.GetComponent<SpriteRenderer>().color.a >= 1 && col.enabled)
             {
                 GameManager.Instance.showerCount = GameManager.Instance.showerCount + 1;
                 Debug.Log("shower 2" + GameManager.Instance.showerCount.ToString());
