@@ -66,48 +66,48 @@ public class last_main9 : MonoBehaviour {
             yield return new WaitForSeconds(1);
             // Endless linear 45-degree steps about z at speed 150, lasting until the scene
             // changes.
-            iTween.RotateBy(GameObject.Find("t1"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
-            iTween.RotateBy(GameObject.Find("t11"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
+            iTween.RotateBy(GameObject.Find("t1"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
+            iTween.RotateBy(GameObject.Find("t11"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
         }
         else if (GameManager.Instance.tyreCount == 1)
         {
             GameObject.Find("t22").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("t2").GetComponent<SpriteRenderer>().enabled = true;
             yield return new WaitForSeconds(1);
-            iTween.RotateBy(GameObject.Find("t2"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
-            iTween.RotateBy(GameObject.Find("t22"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
+            iTween.RotateBy(GameObject.Find("t2"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
+            iTween.RotateBy(GameObject.Find("t22"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
         }
         else if (GameManager.Instance.tyreCount == 2)
         {
             GameObject.Find("t3").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("t33").GetComponent<SpriteRenderer>().enabled = true;
             yield return new WaitForSeconds(1);
-            iTween.RotateBy(GameObject.Find("t3"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
-            iTween.RotateBy(GameObject.Find("t33"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
+            iTween.RotateBy(GameObject.Find("t3"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
+            iTween.RotateBy(GameObject.Find("t33"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
         }
         else if (GameManager.Instance.tyreCount == 3)
         {
             GameObject.Find("t4").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("t44").GetComponent<SpriteRenderer>().enabled = true;
             yield return new WaitForSeconds(1);
-            iTween.RotateBy(GameObject.Find("t4"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
-            iTween.RotateBy(GameObject.Find("t44"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
+            iTween.RotateBy(GameObject.Find("t4"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
+            iTween.RotateBy(GameObject.Find("t44"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
         }
         else if (GameManager.Instance.tyreCount == 4)
         {
             GameObject.Find("t5").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("t55").GetComponent<SpriteRenderer>().enabled = true;
             yield return new WaitForSeconds(1);
-            iTween.RotateBy(GameObject.Find("t5"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
-            iTween.RotateBy(GameObject.Find("t55"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
+            iTween.RotateBy(GameObject.Find("t5"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
+            iTween.RotateBy(GameObject.Find("t55"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
         }
         else if (GameManager.Instance.tyreCount == 5)
         {
             GameObject.Find("t6").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("t66").GetComponent<SpriteRenderer>().enabled = true;
             yield return new WaitForSeconds(1);
-            iTween.RotateBy(GameObject.Find("t6"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
-            iTween.RotateBy(GameObject.Find("t66"), iTween.Hash("z", (float)45, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", (float)150));
+            iTween.RotateBy(GameObject.Find("t6"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
+            iTween.RotateBy(GameObject.Find("t66"), iTween.Hash("z", 45f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "speed", 150f));
         }
 
 
@@ -119,20 +119,16 @@ public class last_main9 : MonoBehaviour {
         yield return new WaitForSeconds(1);
 
 
-        GameObject pause;
-        pause = GameObject.Find("car1");
         // Local target x 8 at speed 2. From x 0 the drive takes 4 seconds, matching the following
         // wait.
-        iTween.MoveTo(pause, iTween.Hash("x", 8f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
+        iTween.MoveTo(GameObject.Find("car1"), iTween.Hash("x", 8f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 
         // A longer drive would overlap with the home button's entrance.
         yield return new WaitForSeconds(4f);
 
 
-        GameObject pause1;
-        pause1 = GameObject.Find("home");
         // Slides the home button to local y -2.2.
-        iTween.MoveTo(pause1, iTween.Hash("y", -2.2f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
+        iTween.MoveTo(GameObject.Find("home"), iTween.Hash("y", -2.2f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 
 
     }
