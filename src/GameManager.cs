@@ -23,7 +23,7 @@ public class GameManager : MonoBehaviour
 	public int bike_no = 1;
 	public int carCount, tyreCount, stickerCount, hooterCount, showerCount;
 	public int paneltyrecount, panelstickercount, panelhootercount, panelcolorcount;
-	public int count, counts, countss, countst, countt, counttt, bcount, dtcount;
+	public int count, hooterPage, stickerPage, tyrePage, tyresInflated, pumpMoves, bcount, dtcount;
 	public int bigcount, smallcount, watercount, staincount, shinecount, paintcount, shinecount1, paintcount1;
 	public int soapcount, dentcount, scratchcount, deco;
 	public bool used1;

@@ -20,7 +20,7 @@ public class scene2 : MonoBehaviour
 
 	/// <summary>
 	/// Clears every GameManager counter this scene reads, because the GameManager instance carries
-	/// values over from earlier plays. Without this reset, countt and counttt would send a replay
+	/// values over from earlier plays. Without this reset, tyresInflated and pumpMoves would send a replay
 	/// straight to the second-wheel branch, and the selection boxes would open with a stale page
 	/// index.
 	/// </summary>
@@ -30,11 +30,11 @@ public class scene2 : MonoBehaviour
 		GameManager.Instance.hooterCount = 0;
 		GameManager.Instance.tyreCount =0 ;
 		GameManager.Instance.stickerCount = 0;
-		GameManager.Instance.counts = 0;
-		GameManager.Instance.countt = 0;
-		GameManager.Instance.counttt = 0;
-		GameManager.Instance.countst = 0;
-		GameManager.Instance.countss = 0;
+		GameManager.Instance.hooterPage = 0;
+		GameManager.Instance.tyresInflated = 0;
+		GameManager.Instance.pumpMoves = 0;
+		GameManager.Instance.tyrePage = 0;
+		GameManager.Instance.stickerPage = 0;
 		GameManager.Instance.showerCount = 0;
 		GameManager.Instance.used1 = false;
 		// The DepthMask colliders are enabled only while a selection box slides or a choice is
@@ -93,10 +93,10 @@ public class scene2 : MonoBehaviour
 
 		iTween.RotateTo(GameObject.Find ("needle"),iTween.Hash("z",-101f,"easetype",iTween.EaseType.linear,"speed",40f,"islocal",true));
 
-		// countt is 0 on the first pump cycle and 1 or more afterwards; it is only incremented at
+		// tyresInflated is 0 on the first pump cycle and 1 or more afterwards; it is only incremented at
 		// the end of oo11. The first cycle inflates tyre-1 and the second inflates tyre-2, so this
 		// branch depends on bb112 and oo11 strictly alternating.
-		if(GameManager.Instance.countt == 0)
+		if(GameManager.Instance.tyresInflated == 0)
 		{
 			GameObject.Find ("airss").GetComponent<AudioSource>().Play ();
 			iTween.ScaleTo(GameObject.Find ("tyre-1"),iTween.Hash("y",1f,"easetype",iTween.EaseType.linear,"speed",20f,"islocal",true));
@@ -129,7 +129,7 @@ public class scene2 : MonoBehaviour
 
 
 	/// <summary>
-	/// Turns the pump off and moves it on. counttt follows countt: on the first call the pump
+	/// Turns the pump off and moves it on. pumpMoves follows tyresInflated: on the first call the pump
 	/// slides to the second wheel and btn-off is enabled again for a second cycle; on later calls
 	/// the pump leaves the screen and the dent step opens.
 	/// </summary>
@@ -154,9 +154,9 @@ public class scene2 : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find ("popup (2)").GetComponent<AudioSource>().Stop ();
 
-		// counttt is read before this method increments it, so the first call always takes this
+		// pumpMoves is read before this method increments it, so the first call always takes this
 		// branch.
-		if(GameManager.Instance.counttt ==0)
+		if(GameManager.Instance.pumpMoves ==0)
 		{
 			GameObject.Find ("movings").GetComponent<AudioSource>().Play ();
 			iTween.MoveTo(GameObject.Find ("tyre-pump"),iTween.Hash("x",2.2f,"easetype",iTween.EaseType.linear,"speed",2f,"islocal",true));
@@ -184,8 +184,8 @@ public class scene2 : MonoBehaviour
 		// Both counters go up only after all the waits above, so a second tap before then would
 		// read the old values. That cannot happen here because btn-on is disabled on entry and
 		// btn-off is only re-enabled at the end of the branch.
-		GameManager.Instance.countt ++;
-		GameManager.Instance.counttt ++;
+		GameManager.Instance.tyresInflated ++;
+		GameManager.Instance.pumpMoves ++;
 	}
 
 
@@ -897,7 +897,7 @@ public class scene2 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Scrolls the hooter box (main_c_obj) one page to the right by 10 units. counts is the page
+	/// Scrolls the hooter box (main_c_obj) one page to the right by 10 units. hooterPage is the page
 	/// index and is capped at 4, which gives five pages from 0 to 4. The DepthMask colliders are on
 	/// during the 0.7-second move and are switched off after a one-second wait. Both nav buttons
 	/// are disabled during the move, so a quick double tap cannot move the box twice.
@@ -912,7 +912,7 @@ public class scene2 : MonoBehaviour
 		GameObject.Find ("Hit1").GetComponent<ParticleSystem>().Play ();
 		// At the last page nothing moves, but nxt stays disabled. The only code shown that turns
 		// it back on is a successful bck_but_fun.
-		if (GameManager.Instance.counts >=4)
+		if (GameManager.Instance.hooterPage >=4)
 		{
 			GameObject.Find ("DepthMask1").GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find ("DepthMask2").GetComponent<BoxCollider>().enabled = false;
@@ -921,7 +921,7 @@ public class scene2 : MonoBehaviour
 		}
 		else
 		{
-			GameManager.Instance.counts ++;
+			GameManager.Instance.hooterPage ++;
 			GameObject.Find ("bck").GetComponent<tk2dButton>().enabled = false;
 			GameObject.Find ("nxt").GetComponent<tk2dButton>().enabled = false;
 			// The target is computed from the current position plus 10. If a previous tween were
@@ -940,7 +940,7 @@ public class scene2 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The mirror of nxt_but_fun: it moves main_c_obj 10 units to the left and stops at counts 0.
+	/// The mirror of nxt_but_fun: it moves main_c_obj 10 units to the left and stops at hooterPage 0.
 	/// At page 0 bck stays disabled until a forward step re-enables it.
 	/// </summary>
 	IEnumerator bck_but_fun()
@@ -951,7 +951,7 @@ public class scene2 : MonoBehaviour
 
 		GameObject.Find ("click").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("Hit1").GetComponent<ParticleSystem>().Play ();
-		if (GameManager.Instance.counts <=0)
+		if (GameManager.Instance.hooterPage <=0)
 		{
 			GameObject.Find ("DepthMask1").GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find ("DepthMask2").GetComponent<BoxCollider>().enabled = false;
@@ -959,7 +959,7 @@ public class scene2 : MonoBehaviour
 		}
 		else
 		{
-			GameManager.Instance.counts --;
+			GameManager.Instance.hooterPage --;
 
 			GameObject.Find ("bck").GetComponent<tk2dButton>().enabled = false;
 			GameObject.Find ("nxt").GetComponent<tk2dButton>().enabled = false;
@@ -1001,7 +1001,7 @@ public class scene2 : MonoBehaviour
 }
 
 	/// <summary>
-	/// Pages the tyre box (main_t_obj) by 10 units. countst is capped at 5, which gives six pages
+	/// Pages the tyre box (main_t_obj) by 10 units. tyrePage is capped at 5, which gives six pages
 	/// from 0 to 5 and matches the six-slot tyre array; the hooter and sticker boxes stop at 4.
 	/// </summary>
 	IEnumerator nxt2_but_fun()
@@ -1011,7 +1011,7 @@ public class scene2 : MonoBehaviour
 		GameObject.Find ("nxt2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find ("click").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("Hit1").GetComponent<ParticleSystem>().Play ();
-		if (GameManager.Instance.countst >=5)
+		if (GameManager.Instance.tyrePage >=5)
 		{
 			GameObject.Find ("DepthMask1").GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find ("DepthMask2").GetComponent<BoxCollider>().enabled = false;
@@ -1020,7 +1020,7 @@ public class scene2 : MonoBehaviour
 		}
 		else
 		{
-			GameManager.Instance.countst ++;
+			GameManager.Instance.tyrePage ++;
 			GameObject.Find("bck2").GetComponent<tk2dButton>().enabled = false;
 			GameObject.Find ("nxt2").GetComponent<tk2dButton>().enabled = false;
 			iTween.MoveTo(main_t_obj.gameObject,iTween.Hash("x", main_t_obj.gameObject.transform.position.x + 10f, "time",0.7f,"easetype",iTween.EaseType.linear));
@@ -1045,7 +1045,7 @@ public class scene2 : MonoBehaviour
 	{
 		GameObject.Find ("click").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("Hit1").GetComponent<ParticleSystem>().Play ();
-		if (GameManager.Instance.countst <=0)
+		if (GameManager.Instance.tyrePage <=0)
 		{
 			GameObject.Find ("DepthMask1").GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find ("DepthMask2").GetComponent<BoxCollider>().enabled = false;
@@ -1053,7 +1053,7 @@ public class scene2 : MonoBehaviour
 		}
 		else
 		{
-			GameManager.Instance.countst--;
+			GameManager.Instance.tyrePage--;
 			GameObject.Find("bck2").GetComponent<tk2dButton>().enabled = false;
 			GameObject.Find ("nxt2").GetComponent<tk2dButton>().enabled = false;
 			iTween.MoveTo(main_t_obj.gameObject,iTween.Hash("x", main_t_obj.gameObject.transform.position.x -10f, "time",0.7f,"easetype",iTween.EaseType.linear));
@@ -1091,7 +1091,7 @@ public class scene2 : MonoBehaviour
 
 
 	/// <summary>
-	/// Pages the sticker box (main_s_obj) by 10 units. countss is capped at 4, which gives five
+	/// Pages the sticker box (main_s_obj) by 10 units. stickerPage is capped at 4, which gives five
 	/// pages to match the five-slot stk array.
 	/// </summary>
 	IEnumerator nxt3_but_fun()
@@ -1101,7 +1101,7 @@ public class scene2 : MonoBehaviour
 		GameObject.Find ("nxt3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find ("click").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("Hit1").GetComponent<ParticleSystem>().Play ();
-		if (GameManager.Instance.countss >=4)
+		if (GameManager.Instance.stickerPage >=4)
 		{
 			GameObject.Find ("DepthMask1").GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find ("DepthMask2").GetComponent<BoxCollider>().enabled = false;
@@ -1110,7 +1110,7 @@ public class scene2 : MonoBehaviour
 		}
 		else
 		{
-			GameManager.Instance.countss++;
+			GameManager.Instance.stickerPage++;
 			GameObject.Find ("bck3").GetComponent<tk2dButton>().enabled = false;
 			GameObject.Find ("nxt3").GetComponent<tk2dButton>().enabled = false;
 			iTween.MoveTo(main_s_obj.gameObject,iTween.Hash("x", main_s_obj.gameObject.transform.position.x + 10f, "time",0.7f,"easetype",iTween.EaseType.linear));
@@ -1135,7 +1135,7 @@ public class scene2 : MonoBehaviour
 	{
 		GameObject.Find ("click").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("Hit1").GetComponent<ParticleSystem>().Play ();
-		if (GameManager.Instance.countss <=0)
+		if (GameManager.Instance.stickerPage <=0)
 		{
 			GameObject.Find ("DepthMask1").GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find ("DepthMask2").GetComponent<BoxCollider>().enabled = false;
@@ -1143,7 +1143,7 @@ public class scene2 : MonoBehaviour
 		}
 		else
 		{
-			GameManager.Instance.countss--;
+			GameManager.Instance.stickerPage--;
 			GameObject.Find ("bck3").GetComponent<tk2dButton>().enabled = false;
 			GameObject.Find ("nxt3").GetComponent<tk2dButton>().enabled = false;
 			iTween.MoveTo(main_s_obj.gameObject,iTween.Hash("x", main_s_obj.gameObject.transform.position.x - 10f, "time",0.7f,"easetype",iTween.EaseType.linear));
